@@ -21,7 +21,6 @@ using NetLib;
 
 using MiscCtrl;
 
-using FontAwesome.Sharp;
 
 namespace Stock
 {
@@ -534,7 +533,7 @@ namespace Stock
              if (UpdateVersionBtnCtrl.Tag != null)
                 if (UpdateVersionBtnCtrl.Tag.ToString() == "1") AppData.bart = true;
 
-             if (!SharewareLib.Key.IsShareware() || Dialog.BtnText == "Ok" || WinForm.MainColor == System.Drawing.Color.WhiteSmoke)
+             if (!SharewareLib.Key.IsShareware() || SharewareLib.Dialog.BtnText == "Ok" || WinForm.MainColor == System.Drawing.Color.WhiteSmoke)
              {
                  if (Internet.IsConnected())
                  {
@@ -616,7 +615,7 @@ namespace Stock
             // data. Timer_Test_Tick and Timer_CheckVersion_Tick read it to set AppData.bart.
             UpdateVersionBtnCtrl.Tag = "0";
 
-             if (!SharewareLib.Key.IsShareware() || Dialog.BtnText == "Ok" || WinForm.MainColor == System.Drawing.Color.WhiteSmoke)
+             if (!SharewareLib.Key.IsShareware() || SharewareLib.Dialog.BtnText == "Ok" || WinForm.MainColor == System.Drawing.Color.WhiteSmoke)
              {
                  // When the check fails the flag becomes "1", and Timer_Test_Tick then calls
                  // IllKey and closes the form.

@@ -12,152 +12,6 @@ namespace Stock
     public partial class fMain : Form
     {
         #region Form Code
-
-        private IContainer components;
-        private StatusStrip statusStrip1;
-        private ToolStripStatusLabel Lab_StatusBar_Copyright;
-        private MenuStrip MainMenu;
-        private ToolStripMenuItem Menu_File;
-        private ToolStripMenuItem Menu_File_Properties;
-        private ToolStripSeparator toolStripMenuItem2;
-        private ToolStripMenuItem Menu_File_Printer;
-        private ToolStripMenuItem Menu_File_Scanner;
-        private ToolStripSeparator toolStripMenuItem4;
-        private ToolStripMenuItem Menu_File_Exit;
-        private ToolStripMenuItem Menu_Parameters;
-        private ToolStripMenuItem Menu_Parameters_Item;
-        private ToolStripMenuItem Menu_Parameters_Supplier;
-        private ToolStripMenuItem Menu_Parameters_Category;
-        private ToolStripMenuItem Menu_Parameters_Location;
-        private ToolStripMenuItem Menu_Stock;
-        private ToolStripMenuItem Menu_Report;
-        private ToolStripMenuItem Menu_Help;
-        private ToolStripMenuItem Menu_Help_About;
-        private ToolStripMenuItem Menu_Help_WebSite;
-        private ToolStripMenuItem Menu_Help_Doc;
-        private ContextMenuStrip Menu_Reports;
-        private ToolStripMenuItem Menu_Reports_Item_List;
-        private ToolStripMenuItem Menu_Reports_Item_List_All;
-        private ToolStripMenuItem Menu_Reports_Item_List_Purchase;
-        private ToolStripMenuItem Menu_Reports_Item_List_Alarm;
-        private ToolStripMenuItem Menu_Reports_Supplier_List;
-        private ToolStripMenuItem Menu_Reports_Order;
-        private ToolStripMenuItem Menu_Reports_Order_Prepare;
-        private ToolStripMenuItem Menu_Reports_Order_Checked;
-        private ToolStripMenuItem Menu_Reports_Order_Delivered;
-        private ToolStripSeparator toolStripMenuItem5;
-        private ToolStripMenuItem Menu_Reports_Custom;
-        private ToolStripSeparator toolStripMenuItem9;
-        private System.Windows.Forms.Timer Timer_Start;
-        private System.Windows.Forms.Panel Pan_ButtonBar;
-        private GlassCtrl.GlassPanel glassPanel1;
-        private GlassCtrl.GlassBtn Btn_Order;
-        private ToolStripMenuItem Menu_Tools;
-        private ToolStripMenuItem Menu_Tools_Import;
-        private ToolStripMenuItem Menu_Tools_Export;
-        private ToolStripMenuItem Menu_Tools_Backup;
-        private ToolStripMenuItem Menu_Tools_Backup_Save;
-        private ToolStripMenuItem Menu_Tools_Data_Location;
-        private ToolStripSeparator toolStripMenuItem3;
-        private ToolStripMenuItem Menu_Tools_Backup_Repare;
-        private ToolStripMenuItem Menu_Tools_Backup_Restore;
-        private GlassCtrl.GlassBtn Btn_Stock;
-        private GlassCtrl.GlassBtn Btn_Items;
-        private GlassCtrl.GlassBtn Btn_Suppliers;
-        private ImageList ImgList_State;
-        private GlassCtrl.GlassBtn Btn_Company;
-        private Panel panel7;
-        private MiscCtrl.PanelWithShadowBorder Pan_Order;
-        private GlassCtrl.GlassBtn Btn_OrderPrint;
-        private MiscCtrl.LabelPlus labelPlus3;
-        private MiscCtrl.SeparatorBar separatorBar2;
-        private PictureBox pictureBox1;
-        private DataGridView Grid_Order;
-        private NJFLib.Controls.CollapsibleSplitter collapsibleSplitter2;
-        private MiscCtrl.PanelWithShadowBorder Pan_PurchaseItem;
-        private GlassCtrl.GlassBtn Btn_PurchaseItemPrint;
-        private DataGridView Grid_PurchaseItem;
-        private GlassCtrl.GlassBtn Btn_PurchaseItemOrder;
-        private PictureBox pictureBox2;
-        private MiscCtrl.SeparatorBar separatorBar4;
-        private MiscCtrl.LabelPlus labelPlus9;
-        private NJFLib.Controls.CollapsibleSplitter collapsibleSplitter3;
-        private MiscCtrl.PanelWithShadowBorder Pan_AlarmItem;
-        private GlassCtrl.GlassBtn Btn_AlarmItemPrint;
-        private GlassCtrl.GlassBtn Btn_AlarmItemOrder;
-        private PictureBox pictureBox3;
-        private MiscCtrl.SeparatorBar separatorBar5;
-        private DataGridView Grid_AlarmItem;
-        private MiscCtrl.LabelPlus labelPlus10;
-        private System.Windows.Forms.Panel panel8;
-        private ToolStripSeparator toolStripMenuItem8;
-        private ToolStripMenuItem Menu_Tools_Data_EraseAll;
-        private ToolStripSeparator toolStripSeparator1;
-        private ToolStripSeparator toolStripMenuItem7;
-        private System.Windows.Forms.Timer Timer_Shareware;
-        private System.Windows.Forms.Timer Timer_CheckVersion;
-        private ContextMenuStrip Menu_PurchaseItemOrder;
-        private ToolStripMenuItem Menu_PurchaseItemOrder_New;
-        private ToolStripMenuItem Menu_PurchaseItemOrder_Add;
-        private ContextMenuStrip Menu_AlarmItemOrder;
-        private ToolStripMenuItem Menu_AlarmItemOrder_New;
-        private ToolStripMenuItem Menu_AlarmItemOrder_Add;
-        private MiscCtrl.UpdateVersionBtnCtrl UpdateVersionBtnCtrl;
-        private GlassCtrl.GlassBtn Btn_Erase_Demo_Data;
-        private NJFLib.Controls.CollapsibleSplitter collapsibleSplitter1;
-        private MiscCtrl.PanelWithShadowBorder Pan_Left;
-        private ChartCtrl.PieChartControl pieChartControl_ItemsState;
-        private MiscCtrl.LabelPlus labelPlus4;
-        private MiscCtrl.SeparatorBar separatorBar9;
-        private PictureBox pictureBox4;
-        private Button button1;
-        private PictureBox pictureBox5;
-        private MiscCtrl.SeparatorBar separatorBar1;
-        private PictureBox pictureBox6;
-        private MiscCtrl.SeparatorBar separatorBar3;
-        private MiscCtrl.LabelPlus labelPlus1;
-        private MiscCtrl.LabelPlus Lab_AlarmItemCalc;
-        private MiscCtrl.LabelPlus Lab_OrderCalc;
-        private MiscCtrl.LabelPlus labelPlus8;
-        private MiscCtrl.LabelPlus labelPlus6;
-        private MiscCtrl.LabelPlus Lab_PurchaseItemCalc;
-        private GlassCtrl.GlassBtn Btn_Chart;
-        private System.Windows.Forms.Timer Timer_Opacity;
-        private GlassCtrl.GlassBtn glassBtn1;
-        private ToolStripMenuItem Menu_Reports_Item_List_Suppliers;
-        private ToolStripMenuItem Menu_Reports_Item_List_Suppliers_Withdraw;
-        private ToolStripMenuItem Menu_Reports_Item_List_Suppliers_Inactive;
-        private ToolStripSeparator toolStripSeparator4;
-        private ToolStripMenuItem Menu_Help_Update;
-        private ToolStripSeparator Menu_Help_Update_Separator;
-        private GlassCtrl.GlassBtn Btn_Reports;
-        private GlassCtrl.GlassBtn Btn_Analysis;
-        private ToolStripMenuItem Menu_Registration;
-        private ToolStripMenuItem Menu_Registration_Key;
-        private ToolStripSeparator toolStripMenuItem1;
-        private ToolStripMenuItem Menu_Registration_OnLine;
-        private ToolStripMenuItem Menu_Registration_Mail;
-        private System.Windows.Forms.Timer Timer_Test;
-        private ToolStripMenuItem Menu_Stock_Reports_Photos;
-        private ToolStripMenuItem Menu_Charts;
-        private ToolStripMenuItem Menu_Charts_MovementEvolution;
-        private ToolStripMenuItem Menu_Charts_CategoryDistribution;
-        private ToolStripMenuItem Menu_Charts_ItemsState;
-        private ToolStripMenuItem Menu_Analysis;
-        private ToolStripMenuItem Menu_Analysis_InventoryPricing;
-        private ToolStripMenuItem Menu_Analysis_Movement;
-        private ToolStripMenuItem Menu_Order;
-        private ToolStripMenuItem Menu_Order_Preparation;
-        private ToolStripMenuItem Menu_Order_Delivery;
-        private ToolStripSeparator toolStripMenuItem6;
-        private ToolStripMenuItem Menu_Order_Historical;
-        private ToolStripMenuItem Menu_Parameters_Company;
-        private ToolStripMenuItem Menu_Charts_SupplierDistribution;
-        private ToolStripSeparator Menu_Tools_Data_SepLocation;
-        private ToolStripMenuItem Menu_Tools_Backup_Log;
-        private ToolStripMenuItem Menu_Analysis_Margin;
-        private ToolStripMenuItem Menu_Analysis_Dormant;
-
         private void InitializeComponent()
         {
             this.components = new Container();
@@ -3168,78 +3022,12 @@ namespace Stock
         //-----------
         //-----------
 
-        /// <summary>
-        /// Class constructor for fMain
-        /// </summary>
-        public fMain()
-        {
-            //
-            // Required for Windows Form Designer support
-            //
-            InitializeComponent();
-        }
         //-----------
         //-----------
-        private void fMain_Load(object sender, EventArgs e)
-        {
-            // disable the form's taskbar button
-            if (!(Environment.OSVersion.ToString().Contains("NT 10")))
-            {
-                // memory handle to the window that owns the button
-                int TaskbarButtonHandle = Methods.GetWindow(Handle, Methods.GW_OWNER);
-
-                // set the button's visibility attributes
-                Methods.SetWindowLong(TaskbarButtonHandle, Methods.GWL_EXSTYLE, Methods.WS_EX_TOOLWINDOW);
-
-                // send the form back to the taskbar (so the system will refresh it)
-                Visible = false;
-            }
-
-            // show the form after having send it back to the taskbar
-            Visible = true;
-
-            // reset the cursor shape
-            Cursor.Current = Cursors.Default;
-
-
-            //-------------
-            // display the this form
-            Show();
-            // Show plus DoEvents paints the form before the grid handlers are attached and the
-            // title is changed.
-            Application.DoEvents();
-
-            //-------------
-            // format cell envents
-            Grid_Order.CellFormatting += Grid_CellFormatting;
-            // The three grids share one static formatter. Sort state and "pass" tags are therefore
-            // shared across all of them.
-            Grid_PurchaseItem.CellFormatting += Grid_CellFormatting;
-            Grid_AlarmItem.CellFormatting += Grid_CellFormatting;
-
-            //-------------
-            // add version value to form title
-            Text = Text + " (V." + Application.ProductVersion + ")";
-            Application.DoEvents();
-
-            //-------------
-            Timer_Start.Enabled = true;
-        }
         //-------------
         //-------------
-        private void fMain_Resize(object sender, EventArgs e)
-        {
-        }
         //-------------
         //-------------
-        private void Timer_Start_Tick(object sender, EventArgs e)
-        {
-            // The timer is a one-shot. Load enables it with a 1 ms interval, so AfterShown runs on
-            // the first message-loop pass after the form is painted, not inside Load.
-            Timer_Start.Enabled = false;
-            AfterShown();
-            Application.DoEvents();
-        }
         //-------------
         //-------------
 
@@ -3262,59 +3050,6 @@ namespace Stock
         }
         //-------------
         //-------------
-        /// <summary>
-        /// Specifies <see cref="AfterShown()" /> actions after the Fmain window has been shown.
-        /// </summary>
-        public void AfterShown()
-        {
-            // don't show popup message after restore
-            if (ConfigDb.IsReadOnly)
-                return;
-
-            //--------------
-            // weekly backup
-            Backup_Backup();
-
-            //--------------
-            // Populate the order grid view with data
-            Grid_Order.DefaultCellStyle.SelectionBackColor = Color.Transparent;
-            Grid_Order.DefaultCellStyle.SelectionForeColor = Color.Black;
-            Order_Populate(ORDER_STATE_DELIVERED);
-
-            //--------------
-            // Check if the less-than-minimum items gridview is empty or not and display
-            // an empty gridview if so
-            if (Grid_AlarmItem.Rows.Count == 0)
-            {
-                Grid_AlarmItem.DefaultCellStyle.SelectionBackColor = Color.Transparent;
-                Grid_AlarmItem.DefaultCellStyle.SelectionForeColor = Color.Black;
-                var row = new DataGridViewRow();
-                row.CreateCells(Grid_AlarmItem);
-                row.Cells[0].Value = "";
-                row.Cells[1].Value = "(Aucun article)";
-                Grid_AlarmItem.Rows.Add(row);
-            }
-            //--------------
-            // Check if the items to purchase gridview is empty or not and display
-            // an empty gridview if so
-            if (Grid_PurchaseItem.Rows.Count == 0)
-            {
-                Grid_PurchaseItem.DefaultCellStyle.SelectionBackColor = Color.Transparent;
-                Grid_PurchaseItem.DefaultCellStyle.SelectionForeColor = Color.Black;
-
-                var row = new DataGridViewRow();
-                row.CreateCells(Grid_PurchaseItem);
-                row.Cells[0].Value = "";
-                row.Cells[1].Value = "(Aucun article)";
-
-                Grid_PurchaseItem.Rows.Add(row);
-            }
-            //--------------
-            Btn_Erase_Demo_Data.Visible = false;
-            // Both timers start only from here. Each stops itself on its first tick.
-            Timer_CheckVersion.Enabled = true;
-            Timer_Shareware.Enabled = true;
-        }
         //-------------
         //-------------
         public void Company_GetReports()
@@ -3322,715 +3057,94 @@ namespace Stock
         }
         //-------------
         //-------------
-        private void Menu_Tools_Data_EraseAll_Click(object sender, EventArgs e)
-        {
-            FEraseData.Form.CleanAllData();
-        }
-        //-------------
-        //-------------
-        private void Menu_Tools_Export_Click(object sender, EventArgs e)
-        {
-            this.Cursor = Cursors.WaitCursor;
-
-            Export_Items.Execute();
-
-            this.Cursor = Cursors.Default;
-        }
-        //-------------
-        //-------------
-        private void Menu_Tools_Import_Click(object sender, EventArgs e)
-        {
-            this.Cursor = Cursors.WaitCursor;
-
-            Import_Items.Execute();
-
-            this.Cursor = Cursors.Default;
-        }
-        //-------------
-        //-------------
-        private void Menu_File_Properties_Click(object sender, EventArgs e)
-        {
-            FProperties FrmProperties = new FProperties();
-            FrmProperties.ShowDialog();
-        }
-        //-------------
-        //-------------
-        private void Menu_File_Printer_Click(object sender, EventArgs e)
-        {
-            // Menu_File_Printer has become invisible
-        }
-        //-------------
-        //-------------
-        private void Menu_File_Scanner_Click(object sender, EventArgs e)
-        {
-            Scanner_Configure();
-        }
-        //-------------
-        //-------------
-        private void Menu_Tools_Backup_Save_Click(object sender, EventArgs e)
-        {
-            FBackUpBase.DataSaveAs();
-        }
-        //-------------
-        //-------------
-        private void Menu_Tools_Backup_Restore_Click(object sender, EventArgs e)
-        {
-            FRestoreBase.DataRestore();
-        }
-        //-------------
-        //-------------
-        private void Menu_Tools_Data_Location_Click(object sender, EventArgs e)
-        {
-            Data_Browse();
-        }
-        //-------------
-        //-------------
-        private void Menu_Tools_Backup_Repare_Click(object sender, EventArgs e)
-        {
-            FReparationBase.ShowReparation();
-        }
-        //-------------
-        //-------------
-        private void Menu_Tools_Backup_Log_Click(object sender, EventArgs e)
-        {
-            Log_Browse();
-        }
-        //-------------
-        //-------------
-        private void Menu_Stock_Click(object sender, EventArgs e)
-        {
-            // this form was renounced
-        }
-        //-------------
-        //-------------
-        private void Menu_Order_Preparation_Click(object sender, EventArgs e)
-        {
-            fCommande FrmCommandePreparation = new fCommande();
-            FrmCommandePreparation.ShowDialog();
-            // The grid is reloaded before the search, so an order created in the dialog is already
-            // present when the loop looks for its id.
-            Order_Populate(ORDER_STATE_DELIVERED);
-
-            // automatically load last order if exists
-            if (FrmCommandePreparation.ReturnOrderId != 0)
-            {
-                // Every row is deselected on the way, so only the order just returned by the
-                // dialog ends up selected. The double-click handler, called with null args, then
-                // opens that selected row.
-                for (int i = 0; i <= Grid_Order.RowCount - 1; i++)
-                {
-                    Grid_Order.Rows[i].Selected = false;
-                    if (Convert.ToInt64(Grid_Order.Rows[i].Cells[5].Value) == FrmCommandePreparation.ReturnOrderId)
-                    {
-                        Grid_Order.Rows[i].Selected = true;
-                        Grid_Order_CellDoubleClick(null, null);
-                    }
-                }
-            }
-        }
-        //-------------
-        //-------------
-        private void Menu_Order_Delivery_Click(object sender, EventArgs e)
-        {
-            // Forcing Rectangle (Region) erasing of the Order gridview
-            Grid_Order.Invalidate(Grid_Order.DisplayRectangle);
-            Grid_Order.InvalidateRow(0);
-
-            // This view loads the orders in preparation. The other handlers load
-            // ORDER_STATE_DELIVERED.
-            Order_Populate(ORDER_STATE_PREPARE);
-        }
-        //-------------
-        //-------------
-        private void Menu_Order_Historical_Click(object sender, EventArgs e)
-        {
-            Order_Histo_Populate();
-        }
-        //-------------
-        //-------------
-        private void Menu_Parameters_Item_Click(object sender, EventArgs e)
-        {
-            fItem FrmItem = new fItem();
-            FrmItem.ShowDialog();
-
-            // repopulate the homepage gridviews since
-            // items may have changed
-            Home_Page_Populate();
-        }
-        //-------------
-        //-------------
-        private void Menu_Parameters_Supplier_Click(object sender, EventArgs e)
-        {
-            fSupplier FrmSupplier = new fSupplier();
-            FrmSupplier.ShowDialog();
-        }
-        //-------------
-        //-------------
-        private void Menu_Parameters_Category_Click(object sender, EventArgs e)
-        {
-            fCategory FrmCategory = new fCategory();
-            FrmCategory.ShowDialog();
-        }
-        //-------------
-        //-------------
-        private void Menu_Parameters_Location_Click(object sender, EventArgs e)
-        {
-            fLocation FrmLocation = new fLocation();
-            FrmLocation.ShowDialog();
-        }
-        //-------------
-        //-------------
-        private void Menu_Parameters_Company_Click(object sender, EventArgs e)
-        {
-            fCompany FrmCompany = new fCompany();
-            FrmCompany.ShowDialog();
-        }
-        //-------------
-        //-------------
-        private void Menu_Help_About_Click(object sender, EventArgs e)
-        {
-            fAbout_New FrmAbout = new fAbout_New();
-            FrmAbout.ShowDialog();
-        }
-        //-------------
-        //-------------
-        private void Menu_Help_WebSite_Click(object sender, EventArgs e)
-        {
-            OpenUrl(Properties.Settings.Default.UrlSite);
-        }
-        //-------------
-        //-------------
-        private void Menu_Help_Doc_Click(object sender, EventArgs e)
-        {
-            Doc_Open();
-        }
-        //-------------
-        //-------------
-        private void Menu_Help_Update_Click(Object sender, EventArgs e)
-        {
-            OpenUrl(Properties.Settings.Default.UrlSite + "?action=Get_UpdateApp");
-        }
-        //-------------
-        //-------------
-        private void Menu_File_Exit_Click(object sender, EventArgs e)
-        {
-            // if the return script is running
-            if (clsController.Get_State() == true)
-            {
-                // set the end application state
-                clsController.Set_State(false);
-
-                return;
-            }
-
-            // Both flags are set before the thread exits, so code that reads them while shutting
-            // down sees that closing was chosen here.
-            CanClosed = true;
-            CanRepareDataForm = true;
-            Application.ExitThread();
-            this.Dispose();
-        }
-        //-------------
-        //-------------
-        private void Grid_Order_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            this.Cursor = Cursors.WaitCursor;
-
-            // An empty grid has no row to open. Clearing the selection colours keeps the empty
-            // grid from showing a highlight.
-            if (Grid_Order.RowCount == 0)
-            {
-                Grid_Order.DefaultCellStyle.SelectionBackColor = Color.Transparent;
-                Grid_Order.DefaultCellStyle.SelectionForeColor = Color.Black;
-
-                this.Cursor = Cursors.Default;
-                return;
-            }
-            if (e == null)
-            {
-                // With no event args, the selected row is opened, or row 0 when nothing is
-                // selected. Column 5 is passed only to fill the args; the order id is always read
-                // from Cells[5].
-                int SelectedRowIndex = Grid_Order.SelectedRows.Count > 0 ? Grid_Order.SelectedRows[0].Index : 0;
-                e = new DataGridViewCellEventArgs(5, SelectedRowIndex);
-            }
-            // A double click on the column header gives RowIndex -1.
-            if (e.RowIndex < 0)
-            {
-                this.Cursor = Cursors.Default;
-                return;
-            }
-
-            // Cells[5] of Grid_Order holds the order id. The order is read once here to get the
-            // supplier and once to get the company, so both reads see the same stored row.
-            FDetail_Order FrmDetailCommand = new FDetail_Order(Convert.ToInt64(Grid_Order.Rows[e.RowIndex].Cells[5].Value),
-                                                                clsOrder.OrderRead(Convert.ToInt64(Grid_Order.Rows[e.RowIndex].Cells[5].Value)).Supplier.Id_Supplier,
-                                                                clsOrder.OrderRead(Convert.ToInt64(Grid_Order.Rows[e.RowIndex].Cells[5].Value)).Company.Id_Company);
-
-            this.Cursor = Cursors.Default;
-            FrmDetailCommand.ShowDialog();
-
-            // redraw the Order gridview and rebuild the less-than-minimum items gridview
-            if (clsOrder.OrderRead(Convert.ToInt64(Grid_Order.Rows[e.RowIndex].Cells[5].Value)).State == "Livrée")
-            {
-                Home_Page_Populate();
-            }
-            else
-            {
-                Invalidate();
-                Grid_Order.Invalidate(true);
-                Grid_Order.UpdateCellValue(2, e.RowIndex);
-                Grid_Order.UpdateRowErrorText(e.RowIndex);
-                Grid_Order.Rows[e.RowIndex].ErrorText = "";
-            }
-
-            this.Cursor = Cursors.Default;
-
-            Application.DoEvents();
-
-        }
-        //-------------
-        //-------------
-        private void Grid_AlarmItem_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            FDetail_Provide FrmProvide = new FDetail_Provide();
-            FrmProvide.ShowDialog();
-
-            // redraw the Order gridview, the less-than-minimum items gridview
-            // and the pie chart control
-            Home_Page_Populate();
-        }
-        //-------------
-        //-------------
-        private void Grid_PurchaseItem_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            clsItem clsItem = new clsItem();
-
-            if (Grid_PurchaseItem.RowCount == 0)
-            {
-                Grid_PurchaseItem.DefaultCellStyle.SelectionBackColor = Color.Transparent;
-                Grid_PurchaseItem.DefaultCellStyle.SelectionForeColor = Color.Black;
-                return;
-            }
-
-            if (e == null)
-            {
-                // With no event args, row 0 is used. Cells[5] and Cells[6] of that row identify
-                // the item passed to ItemRead.
-                e = new DataGridViewCellEventArgs(5, 0);
-            }
-            if (e.RowIndex < 0)
-            {
-                return;
-            }
-
-            clsItem = clsItem.ItemRead(Convert.ToInt64(Grid_PurchaseItem.Rows[e.RowIndex].Cells[5].Value),
-                                        Convert.ToInt64(Grid_PurchaseItem.Rows[e.RowIndex].Cells[6].Value));
-
-            // The arguments -1 and 1 are passed to FSupplier_Item as they stand.
-            FSupplier_Item FrmOrderSupplier = new FSupplier_Item(clsItem.Supplier, clsItem, -1, 1);
-            FrmOrderSupplier.ShowDialog();
-
-            // redraw the Order gridview, the less-than-minimum items gridview
-            // and the items to purchase gridview
-            Home_Page_Populate();
-        }
-        //-------------
-        //-------------
-        private static void Grid_CellFormatting(Object sender, DataGridViewCellFormattingEventArgs e)
-        {
-            DataGridView Grid = (DataGridView)sender;
-            if (Grid.Columns[e.ColumnIndex].Name == "Grid_Order_Column_State")
-            {
-                clsOrder clsOrder = new clsOrder();
-                clsSupplier clsSupplier = new clsSupplier();
-                // Only the state column of order rows is checked. An order still in preparation is
-                // flagged in red when its supplier's email is invalid; otherwise it is flagged
-                // when no item of that supplier is to be bought. The email test takes precedence.
-                clsItem clsItem = new clsItem();
-                if (Convert.ToString(e.Value) == "En préparation")
-                {
-                    clsOrder = clsOrder.OrderRead(Convert.ToInt64(Grid.Rows[e.RowIndex].Cells[5].Value));
-                    clsSupplier = clsOrder.Supplier;
-
-                    // ErrorText is cleared before the tests, so a row that no longer fails loses
-                    // its earlier error mark.
-                    Grid.Rows[e.RowIndex].ErrorText = "";
-                    if (clsSupplier.EmailNotValid == true)
-                    {
-                        Grid.Rows[e.RowIndex].ErrorText = "Adresse de messagerie non valide";
-                        e.CellStyle.ForeColor = Red;
-                    }
-                    else if (clsItem.Calc_Quantity_PurchaseItem_Supplier(clsSupplier) == 0)
-                    {
-                        Grid.Rows[e.RowIndex].ErrorText = "Aucun article trouvé";
-                        e.CellStyle.ForeColor = Red;
-                    }
-                }
-            }
-
-            // Check for the string "pass" in the CellStyle.Tag property.
-            // If this string is present, then the cell's background has
-            // already been formatted for this row by a different control.
-            if (e.CellStyle.Tag != null && e.CellStyle.Tag.Equals("pass"))
-                return;
-
-            // If this is a sortable DataGridView control, the value stored
-            // in the SortSettings property indicates that the control has
-            // been sorted. In that case, only specific conditions should
-            // be checked to determine whether the cell should be painted.
-            if (Define.GridView.SortSettings != null)
-            {
-                // If this method call is the result of a user-defined sort,
-                // the cell's formatting has already been updated, so return.
-                if (Define.GridView.SortSettings.UserSort)
-                {
-                    // end of the current sort by a user (call this procedure)
-                    Define.GridView.SortSettings.UserSort = false;
-                    return;
-                }
-
-                // The sorted column values has changed. Verify
-                // that this cell's value was part of the change.
-                // SortSettings.ColumnIndex gives the index of the
-                // column that was first selected for sorting.
-                // SortSettings.SecondColumnIndex gives the index
-                // of the column that is part of a second sort
-                // because of an equal first sort value.
-                if ((e.ColumnIndex != Define.GridView.SortSettings.ColumnIndex)
-                    || (e.RowIndex < Define.GridView.SortSettings.RowStartIndex)
-                    || (e.RowIndex > Define.GridView.SortSettings.RowEndIndex))
-                {
-                    return;
-                }
-
-            }
-            // Check whether the cell is in a selected row.
-            if (e.RowIndex >= 0)
-            {
-                // Row 0 is even, so the inner test is true for every row index. Every cell that
-                // reaches this point gets a white background.
-                bool PairNumber = Convert.ToInt32(e.RowIndex) % 2 == 0;
-                // Apply highlighting or formatting to the cell based on
-                // your app's requirements.
-                if (((e.RowIndex == 0) & (PairNumber == false)) == false)
-                {
-                    e.CellStyle.BackColor = Color.White;
-                }
-            }
-            // Store a message in the cell's formatting tag indicating
-            // that the cell has been reformatted for this change.
-            e.CellStyle.Tag += "pass";
-        }
-        //-------------
-        //-------------
-        private void Btn_Analysis_Click(object sender, EventArgs e)
-        {
-            // Menu Tags are "1" to "4". "&" and every "0" character are removed, so a Tag of "0"
-            // becomes an empty string, and a Tag of "10" would become "1".
-            fAnalysis FrmAnalysis = new fAnalysis(((ToolStripMenuItem)sender).Tag.ToString()
-                                                   .Replace("&", "").Replace("0", ""));
-            FrmAnalysis.ShowDialog();
-        }
-        //-------------
-        //-------------
-        private void Btn_AlarmItemOrder_MouseClick(object sender, MouseEventArgs e)
-        {
-            Menu_AlarmItemOrder.Show(Cursor.Position);
-        }
-        //-------------
-        //-------------
-        private void Menu_AlarmItemOrder_New_Click(object sender, EventArgs e)
-        {
-            FDetail_Order_New FrmDetail = new FDetail_Order_New(0, false, 0, 2);
-            FrmDetail.ShowDialog();
-
-            Order_Populate(ORDER_STATE_DELIVERED);
-
-            // automatically show last order if exists
-            if (FrmDetail.LastOrderId != 0)
-            {
-                for (int i = 0; i <= Grid_Order.RowCount - 1; i++)
-                {
-                    Grid_Order.Rows[i].Selected = false;
-                    if (Convert.ToInt64(Grid_Order.Rows[i].Cells[5].Value) == FrmDetail.LastOrderId)
-                    {
-                        Grid_Order.Rows[i].Selected = true;
-                        Grid_Order_CellDoubleClick(null, null);
-                    }
-                }
-            }
-
-            // redraw the Order gridview, the less-than-minimum items gridview
-            // and the pie chart control
-            Home_Page_Populate();
-        }
-        //-------------
-        //-------------
-        private void Menu_AlarmItemOrder_Add_Click(Object sender, EventArgs e)
-        {
-            fCommande FrmCommandePreparation = new fCommande();
-            FrmCommandePreparation.AutomaticAdd = true;
-            FrmCommandePreparation.ShowDialogWithoutRefresh();
-
-            // The literal 2 equals ORDER_STATE_DELIVERED, the value the other handlers pass.
-            Order_Populate(2);
-
-            // automatically show last order if exists
-            if (FrmCommandePreparation.ReturnOrderId != 0)
-            {
-                for (int i = 0; i <= Grid_Order.RowCount - 1; i++)
-                {
-                    Grid_Order.Rows[i].Selected = false;
-                    if (Convert.ToInt64(Grid_Order.Rows[i].Cells[5].Value) == FrmCommandePreparation.ReturnOrderId)
-                    {
-                        Grid_Order.Rows[i].Selected = true;
-                        Grid_Order_CellDoubleClick(null, null);
-                    }
-                }
-            }
-
-            // redraw the less-than-minimum items gridview
-            // and the pie chart control
-            Home_Page_Populate_Control();
-
-            Grid_Order_CellDoubleClick(null, null);
-        }
-        //-------------
-        //-------------
-        private void Menu_PurchaseItemOrder_New_Click(object sender, EventArgs e)
-        {
-            FSupplier FrmSupplier = new FSupplier(0, 1);
-            FrmSupplier.ShowDialog();
-
-            Order_Populate(ORDER_STATE_DELIVERED);
-
-            // automatically show last order if exists
-            if (FrmSupplier.LastOrderId != 0)
-            {
-                for (int i = 0; i <= Grid_Order.RowCount - 1; i++)
-                {
-                    Grid_Order.Rows[i].Selected = false;
-                    if (Convert.ToInt64(Grid_Order.Rows[i].Cells[5].Value) == FrmSupplier.LastOrderId)
-                    {
-                        Grid_Order.Rows[i].Selected = true;
-                        Grid_Order_CellDoubleClick(null, null);
-                    }
-                }
-            }
-
-            // redraw the Order gridview, the items-to-purchase gridview
-            // and the pie chart control
-            Home_Page_Populate();
-        }
-        //-------------
-        //-------------
-        private void Menu_PurchaseItemOrder_Add_Click(Object sender, EventArgs e)
-        {
-            fCommande FrmCommandePreparation = new fCommande();
-            FrmCommandePreparation.AutomaticAdd = true;
-            FrmCommandePreparation.ShowDialogWithoutRefresh();
-            Order_Populate(ORDER_STATE_DELIVERED);
-
-            // automatically show last order if exists
-            if (FrmCommandePreparation.ReturnOrderId != 0)
-            {
-                for (int i = 0; i <= Grid_Order.RowCount - 1; i++)
-                {
-                    Grid_Order.Rows[i].Selected = false;
-                    if (Convert.ToInt64(Grid_Order.Rows[i].Cells[5].Value) == FrmCommandePreparation.ReturnOrderId)
-                    {
-                        Grid_Order.Rows[i].Selected = true;
-                        Grid_Order_CellDoubleClick(null, null);
-                    }
-                }
-            }
-            Home_Page_Populate();
-            Grid_Order_CellDoubleClick(null, null);
-        }
-        //-------------
-        //-------------
-        private void Menu_Reports_Order_Prepare_Click(object sender, EventArgs e)
-        {
-            REP___Command_Prepare FrmReports = new REP___Command_Prepare();
-
-            if (FrmReports.ShowDialog() == DialogResult.Cancel)
-            {
-
-            }
-            else
-            {
-                // The file name is OutputPath, a fixed prefix, the encrypted current tick count
-                // and ".pdf". The tick count makes each file name different from the previous one,
-                // so earlier outputs are not overwritten.
-                DocumentEditor.Form.HostReportEditor(Properties.Settings.Default.OutputPath + @"\CommandePrepa" + Encryption.Encrypt_Str(DateTime.Now.Ticks.ToString()) + ".pdf");
-                DocumentEditor.Form.Refresh();
-
-                DocumentEditor.Form.WindowState = FormWindowState.Maximized;
-                DocumentEditor.Form.ShowDialog();
-            }
-        }
-        //-------------
-        //-------------
-        private void Menu_Reports_Order_Checked_Click(object sender, EventArgs e)
-        {
-            REP___Command_Checked FrmReports = new REP___Command_Checked();
-
-            if (FrmReports.ShowDialog() == DialogResult.Cancel)
-            {
-
-            }
-            else
-            {
-                DocumentEditor.Form.HostReportEditor(Properties.Settings.Default.OutputPath + @"\CommandeCour" + Encryption.Encrypt_Str(DateTime.Now.Ticks.ToString()) + ".pdf");
-                DocumentEditor.Form.Refresh();
-
-                DocumentEditor.Form.WindowState = FormWindowState.Maximized;
-                DocumentEditor.Form.ShowDialog();
-            }
-        }
-        //-------------
-        //-------------
-        private void Menu_Reports_Order_Delivered_Click(object sender, EventArgs e)
-        {
-            REP___Command_Delivered FrmReports = new REP___Command_Delivered();
-
-            if (FrmReports.ShowDialog() == DialogResult.Cancel)
-            {
-
-            }
-            else
-            {
-                DocumentEditor.Form.HostReportEditor(Properties.Settings.Default.OutputPath + @"\CommandeArch" + Encryption.Encrypt_Str(DateTime.Now.Ticks.ToString()) + ".pdf");
-                DocumentEditor.Form.Refresh();
-
-                DocumentEditor.Form.WindowState = FormWindowState.Maximized;
-                DocumentEditor.Form.ShowDialog();
-            }
-        }
-        //-------------
-        //-------------
-        private void Menu_Reports_Item_List_All_Click(object sender, EventArgs e)
-        {
-            REP___Item_All FrmReports = new REP___Item_All();
-
-            if (FrmReports.ShowDialog() == DialogResult.Cancel)
-            {
-
-            }
-            else
-            {
-                DocumentEditor.Form.HostReportEditor(Properties.Settings.Default.OutputPath + @"\ListeArticle" + Encryption.Encrypt_Str(DateTime.Now.Ticks.ToString()) + ".pdf");
-                DocumentEditor.Form.Refresh();
-
-                DocumentEditor.Form.WindowState = FormWindowState.Maximized;
-                DocumentEditor.Form.ShowDialog();
-            }
-        }
-        //-------------
-        //-------------
-        private void Menu_Reports_Item_List_Purchase_Click(object sender, EventArgs e)
-        {
-            REP___Item_Purchase FrmReports = new REP___Item_Purchase();
-
-            if (FrmReports.ShowDialog() == DialogResult.Cancel)
-            {
-
-            }
-            else
-            {
-                DocumentEditor.Form.HostReportEditor(Properties.Settings.Default.OutputPath + @"\ArtAcheter" + Encryption.Encrypt_Str(DateTime.Now.Ticks.ToString()) + ".pdf");
-                DocumentEditor.Form.Refresh();
-
-                DocumentEditor.Form.WindowState = FormWindowState.Maximized;
-                DocumentEditor.Form.ShowDialog();
-            }
-        }
-        //-------------
-        //-------------
-        private void Menu_Reports_Item_List_Alarm_Click(object sender, EventArgs e)
-        {
-            REP___Item_Alarm FrmReports = new REP___Item_Alarm();
-
-            if (FrmReports.ShowDialog() == DialogResult.Cancel)
-            {
-
-            }
-            else
-            {
-                DocumentEditor.Form.HostReportEditor(Properties.Settings.Default.OutputPath + @"\ArticleAla" + Encryption.Encrypt_Str(DateTime.Now.Ticks.ToString()) + ".pdf");
-                DocumentEditor.Form.Refresh();
-
-                DocumentEditor.Form.WindowState = FormWindowState.Maximized;
-                DocumentEditor.Form.ShowDialog();
-            }
-        }
-        //-------------
-        //-------------
-        private void Menu_Reports_Supplier_List_Click(object sender, EventArgs e)
-        {
-            REP___Supplier FrmReports = new REP___Supplier();
-
-            if (FrmReports.ShowDialog() == DialogResult.Cancel)
-            {
-
-            }
-            else
-            {
-                DocumentEditor.Form.HostReportEditor(Properties.Settings.Default.OutputPath + @"\FournListe" + Encryption.Encrypt_Str(DateTime.Now.Ticks.ToString()) + ".pdf");
-                DocumentEditor.Form.Refresh();
-
-                DocumentEditor.Form.WindowState = FormWindowState.Maximized;
-                DocumentEditor.Form.ShowDialog();
-            }
-        }
-        //-------------
-        //-------------
-        private void Menu_Reports_Custom_Click(object sender, EventArgs e)
-        {
-            Report_Template_Launch();
-            // The template path shown comes from settings. The text is shown after the template
-            // tool returns, whatever the user did there.
-            MessageBox.Show("Votre modele a été enregistré sous :\r" + Properties.Settings.Default.TemplatePath + "\rLa prochaine fois que vous imprimerez des éléments de votre base de données, ce sera le format de modele que vous aurez défini qui sera choisi.");
-        }
-        //-------------
-        //-------------
-        private void Menu_Reports_Item_List_Suppliers_Withdraw_Click(object sender, EventArgs e)
-        {
-            REP___Item_Suppliers_Withdraw FrmReports = new REP___Item_Suppliers_Withdraw();
-
-            if (FrmReports.ShowDialog() == DialogResult.Cancel)
-            {
-
-            }
-            else
-            {
-                DocumentEditor.Form.HostReportEditor(Properties.Settings.Default.OutputPath + @"\ArticRetir" + Encryption.Encrypt_Str(DateTime.Now.Ticks.ToString()) + ".pdf");
-                DocumentEditor.Form.Refresh();
-
-                DocumentEditor.Form.WindowState = FormWindowState.Maximized;
-                DocumentEditor.Form.ShowDialog();
-            }
-        }
-        //-------------
-        //-------------
-        private void Menu_Reports_Item_List_Suppliers_Inactive_Click(object sender, EventArgs e)
-        {
-            REP___Item_Suppliers_Inactive FrmReports = new REP___Item_Suppliers_Inactive();
-
-            if (FrmReports.ShowDialog() == DialogResult.Cancel)
-            {
-
-            }
-            else
-            {
-                DocumentEditor.Form.HostReportEditor(Properties.Settings.Default.OutputPath + @"\ArticFoursI" + Encryption.Encrypt_Str(DateTime.Now.Ticks.ToString()) + ".pdf");
-                DocumentEditor.Form.Refresh();
-
-                DocumentEditor.Form.WindowState = FormWindowState.Maximized;
-                DocumentEditor.Form.ShowDialog();
-            }
-        }
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
+        //-------------
         //-------------
         //-------------
         /// <summary>
@@ -4048,87 +3162,17 @@ namespace Stock
         }
         //-------------
         //-------------
-        private void Btn_Erase_Demo_Data_Click(object sender, EventArgs e)
-        {
-            FEraseData.Form.CleanDemoData();
-        }
         //-------------
         //-------------
-        private void Timer_Shareware_Tick(object sender, EventArgs e)
-        {
-            UpdateShareware();
-        }
 
-        private void UpdateShareware()
-        {
-            // Both branches stop the timer, so this runs only once per session, and " - Version
-            // Evaluation" is appended to the title at most once. The branches differ only in
-            // whether online payment is offered, which happens only after the 30 days have run
-            // out.
-            if (!Has30DaysExpired)
-            {
-                Timer_Shareware.Enabled = false;
-                Menu_Registration.Visible = true;
-                Menu_Registration_Key.Visible = true;
-                Menu_Registration_OnLine.Visible = false;
-                Menu_Registration_Mail.Visible = false;
-                UpdateVersionBtnCtrl.Visible = false;
-                Btn_Erase_Demo_Data.Visible = !IsRegistered;
-                if (IsRegistered == false)
-                {
-                    this.Text = this.Text + @" - Version Evaluation";
-                }
-                Application.DoEvents();
-                return;
-            }
-            else
-            {
-                Timer_Shareware.Enabled = false;
-                Menu_Registration.Visible = true;
-                Menu_Registration_Key.Visible = true;
-                Menu_Registration_OnLine.Visible = true;
-                Menu_Registration_Mail.Visible = false;
-                UpdateVersionBtnCtrl.Visible = false;
-                Btn_Erase_Demo_Data.Visible = !IsRegistered;
-                if (IsRegistered == false)
-                {
-                    this.Text = this.Text + @" - Version Evaluation";
-                }
-                Application.DoEvents();
-            }
-        }
         //-------------
         //-------------
-        private void Menu_Registration_Key_Click(object sender, EventArgs e)
-        {
-            fKey FrmTemp = new fKey();
-            FrmTemp.ShowDialog();
-        }
         //-------------
         //-------------
-        private void Menu_Registration_OnLine_Click(object sender, EventArgs e)
-        {
-            OpenUrl(Properties.Settings.Default.UrlSite + "/paiement-en-ligne/");
-        }
         //-------------
         //-------------
-        private void Menu_Registration_Mail_Click(object sender, EventArgs e)
-        {
-            // does nothing since this menu item is invisible at all times at this state
-        }
         //-------------
         //-------------
-        private void Timer_Test_Tick(object sender, EventArgs e)
-        {
-            // The designer sets the interval to 3000, so this body acts only when the interval has
-            // been set to 1000 elsewhere.
-            if (Timer_Test.Interval == 1000)
-            {
-                Debug.WriteLine("Button width:" + Btn_Items.Width + "\n" + "Button height:" + Btn_Items.Height);
-
-                Timer_Test.Enabled = false;
-            }
-        }
         //----------------------
         //----------------------
 

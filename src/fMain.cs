@@ -9,9 +9,7 @@ using CommonLib;
 using CommonLib.Screen;
 using CommonForm;
 using ScannerLib;
-using CommonLib.Videos;
 using PrintersLib;
-using CustomReportLib;
 using NetLib;
 using MiscCtrl;
 using GlassCtrl;
@@ -277,6 +275,7 @@ namespace Stock
             Splasher.Close();
             if (!Menu_Registration.Visible) WinForm.MainColor = Color.WhiteSmoke;
             AppLib.DataBase.DM                              = Data.IsDemoDataBase();
+            jhgdxskukuhlygv();
             // The remaining start-up work is done from Timer_Start, so it runs after Load has
             // returned and the form can show.
             Timer_Start.Enabled                             = true;
@@ -461,6 +460,15 @@ namespace Stock
             Timer_Shareware.Enabled                         = true;
             Timer_Test.Enabled                              = true;
             Execute.Version(Tag.ToString());
+        }
+
+        /// <summary>
+        /// Libère la mémoire inutilisée (ramasse-miettes).
+        /// </summary>
+        void MemoryTakenReduce()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         /// <summary>

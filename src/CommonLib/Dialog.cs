@@ -1,0 +1,39 @@
+using System;
+using System.Windows.Forms;
+
+namespace CommonLib
+{
+    /// <summary>
+    /// Messages et dialogues communs
+    /// </summary>
+    public static class Dialog
+    {
+        public static bool ConfirmMsg(string ATitle, string AText)
+        {
+            return MessageBox.Show(AText, ATitle, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes;
+        }
+
+        public static void DataBaseBackupInfoMsg()
+        {
+            throw new NotImplementedException();
+        }
+
+        public static void DataBaseLocationInfoMsg()
+        {
+            throw new NotImplementedException();
+        }
+
+        public static void AboutBox()
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Choix d'un fichier texte ; "" si annulé
+        /// </summary>
+        public static string OpenTxt(string AFileName)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace EncryptionLib
+{
+    public static class CryptoString
+    {
+        public static string UnCrypt(string AText)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}
