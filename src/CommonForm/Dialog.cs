@@ -1,4 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using AppLib;
+using CommonLib;
+using DataBaseLib;
 
 namespace CommonForm
 {
@@ -22,7 +28,40 @@ namespace CommonForm
             /// </summary>
             public static bool Show()
             {
-                throw new NotImplementedException();
+                using (FieldsDlg Dlg = new FieldsDlg("Localisation des données"))
+                {
+                    RadioButton BtnRoot                     = Dlg.Add("Root", "Emplacement", new RadioButton { Text = "Dossier de l'utilisateur", Height = 22, Checked = AppData.DataLocationDir == Path.DataLocationDir.Root });
+                    Dlg.Add("Application", "", new RadioButton { Text = "Dossier du programme (" + Path.Software() + ")", Height = 22, Checked = AppData.DataLocationDir == Path.DataLocationDir.Application });
+                    if (Dlg.ShowDialog() != DialogResult.OK) return false;
+                    return Change(BtnRoot.Checked ? Path.DataLocationDir.Root : Path.DataLocationDir.Application);
+                }
+            }
+
+            /// <summary>
+            /// Passe les données à l'emplacement ALocation : fichier ini, base déplacée s'il n'y en a pas
+            /// encore là, réglages comme au démarrage ; true quand l'emplacement a changé
+            /// </summary>
+            public static bool Change(Path.DataLocationDir ALocation)
+            {
+                if (ALocation == AppData.DataLocationDir) return false;
+                string OldFile                              = DB.FileName;
+                DB.Close();
+                List<string> Lines                          = System.IO.File.Exists(Path.IniFile()) ? System.IO.File.ReadAllLines(Path.IniFile()).Where(L => !L.StartsWith("DataLocation=")).ToList() : new List<string>();
+                Lines.Add("DataLocation=" + ALocation.ToString());
+                System.IO.File.WriteAllLines(Path.IniFile(), Lines);
+
+                AppData.DataLocationDir                     = ALocation;
+                AppData.DataDirectory                       = Path.Software();
+                if (ALocation != Path.DataLocationDir.Application)
+                {
+                    AppData.DataLocationDir                 = AppData.Location.GetDataLoc();
+                    AppData.DataDirectory                   = AppData.Location.GetDataDir();
+                }
+                RegistryLib.Source.Type                     = ALocation == Path.DataLocationDir.Application ? RegistryLib.ConfigType.XmlFile : RegistryLib.ConfigType.Registry;
+                if (!System.IO.File.Exists(DB.FileName) && System.IO.File.Exists(OldFile)) System.IO.File.Move(OldFile, DB.FileName);
+                DB.Initialization();
+                MessageBox.Show("Les données sont maintenant enregistrées dans le dossier :" + Environment.NewLine + AppData.DataDirectory, "Localisation des données", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return true;
             }
         }
     }

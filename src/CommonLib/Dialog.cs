@@ -33,7 +33,10 @@ namespace CommonLib
         /// </summary>
         public static string OpenTxt(string AFileName)
         {
-            throw new NotImplementedException();
+            using (OpenFileDialog Dlg = new OpenFileDialog { Title = "Ouvrir un fichier texte", Filter = "Fichiers texte (*.txt;*.csv)|*.txt;*.csv|Tous les fichiers (*.*)|*.*", FileName = AFileName })
+            {
+                return Dlg.ShowDialog() == DialogResult.OK ? Dlg.FileName : "";
+            }
         }
     }
 }

@@ -1,16 +1,29 @@
 using System;
-using System.Windows.Forms;
+using System.Data;
 
 namespace DataBaseLib
 {
     /// <summary>
-    /// Journal des sauvegardes
+    /// Journal des sauvegardes et restaurations, le plus récent en tête
     /// </summary>
-    public class BackupLog : Form
+    public class BackupLog : CommonForm.GridDlg
     {
-        public BackupLog()
+        public BackupLog() : base("Journal des sauvegardes", LoadLog)
         {
-            throw new NotImplementedException();
+        }
+
+        static DataTable LoadLog()
+        {
+            DataTable Table                                 = new DataTable();
+            Table.Columns.Add("Date");
+            Table.Columns.Add("Opération");
+            Table.Columns.Add("Fichier");
+            string FileName                                 = DataBaseLib.Location.DataBackupLogFile();
+            if (!System.IO.File.Exists(FileName)) return Table;
+            string[] Lines                                  = System.IO.File.ReadAllLines(FileName);
+            Array.Reverse(Lines);
+            foreach (string Line in Lines) if (Line != "") Table.Rows.Add(Line.Split(new[] { ';' }, 3));
+            return Table;
         }
     }
 }

@@ -185,7 +185,8 @@ namespace DataBaseLib
             /// </summary>
             public static void CompactSQLiteDataBase(bool AShowMsg)
             {
-                throw new NotImplementedException();
+                Execute("VACUUM");
+                if (AShowMsg) System.Windows.Forms.MessageBox.Show("Le compactage de la base de données est terminé.", "Compactage", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
             }
         }
     }
