@@ -1,4 +1,5 @@
 using System;
+using DataBaseLib;
 
 namespace AppLib
 {
@@ -7,14 +8,20 @@ namespace AppLib
     /// </summary>
     public static class Data
     {
+        /// <summary>
+        /// true tant que le fichier courant contient les données de démonstration
+        /// </summary>
         public static bool IsDemoDataBase()
         {
-            throw new NotImplementedException();
+            return Convert.ToInt32(DB.Scalar("SELECT [Demo] FROM [FILE] WHERE [Id]=@p0", AppData.Id_File) ?? 0) == 1;
         }
 
+        /// <summary>
+        /// Retient la date de dernière utilisation
+        /// </summary>
         public static void SetGString()
         {
-            throw new NotImplementedException();
+            RegistryLib.Source.Write("", "LastUse", DateTime.Now.ToString("s"));
         }
 
         public static void DeleteAll()

@@ -11,13 +11,13 @@ using GfxLib;
 namespace ChartCtrl
 {
     /// <summary>Couleur du contour des parts.</summary>
-    public enum EdgeColorType { SystemColor, SurfaceColor, ContrastColor, DarkerThanSurface, LighterThanSurface }
+    public enum EdgeColorType { SystemColor, SurfaceColor, DarkerThanSurface }
 
     /// <summary>Ombrage du flanc du camembert.</summary>
     public enum ShadowStyle { NoShadow, UniformShadow, GradualShadow }
 
-    /// <summary>Position de la légende autour du graphique.</summary>
-    public enum TPosition { Top, Bottom, Left, Right }
+    /// <summary>Position de la légende (au-dessus ou au-dessous du graphique).</summary>
+    public enum TPosition { Top, Bottom }
 
     /// <summary>Camembert en relief avec titre, textes des parts et légende.</summary>
     public class PieChartControl : Control
@@ -31,7 +31,6 @@ namespace ChartCtrl
             public LinearGradientMode GradientMode { get; set; }
             public bool Transparent { get; set; } = true;
             public bool Visible { get; set; } = true;
-            public override string ToString() { return ""; }
         }
 
         /// <summary>Légende : un carré de couleur et un texte par part.</summary>
@@ -54,8 +53,7 @@ namespace ChartCtrl
             public int BackgroundBorderWidth { get; set; }
             public int GraphMargin { get; set; } = 10;
             public int ItemWidth { get; set; } = 200;
-            public Padding Margin { get; set; }
-            public override string ToString() { return ""; }
+            public Padding Margin { get; set; }     // sans effet sur ce dessin
         }
 
         /// <summary>Titre au-dessus du graphique.</summary>
@@ -72,8 +70,7 @@ namespace ChartCtrl
             public TextRenderingHint TextRendering { get; set; } = TextRenderingHint.AntiAliasGridFit;
             public StringTrimming TextTrimming { get; set; } = StringTrimming.EllipsisCharacter;
             public int GraphMargin { get; set; } = 10;
-            public Padding Margin { get; set; }
-            public override string ToString() { return Text; }
+            public Padding Margin { get; set; }     // sans effet sur ce dessin
         }
 
         public PieChartControl()
@@ -109,12 +106,14 @@ namespace ChartCtrl
         public SmoothingMode SmoothingMode { get; set; } = SmoothingMode.AntiAlias;
         public CompositingQuality CompositingQuality { get; set; } = CompositingQuality.HighQuality;
         public InterpolationMode InterpolationMode { get; set; } = InterpolationMode.HighQualityBicubic;
+
+        // Réglages du concepteur sans effet sur ce dessin
         public bool FitChart { get; set; }
         public bool DrawGhostGraph { get; set; }
-        public Color GhostGraphColor { get; set; } = Color.White;
+        public Color GhostGraphColor { get; set; }
         public bool Rotation { get; set; }
         public bool OnlyOneRotation { get; set; }
-        public int RotationInterval { get; set; } = 100;
+        public int RotationInterval { get; set; }
 
         /// <summary>Redessine le graphique après un changement de PieData.</summary>
         public void RefreshPie() { Invalidate(); }
@@ -153,30 +152,22 @@ namespace ChartCtrl
             if (Title.Visible && !string.IsNullOrEmpty(Title.Text))
             {
                 G.TextRenderingHint = Title.TextRendering;
-                int H = (int)Math.Ceiling(G.MeasureString(Title.Text, Title.Font, Math.Max(1, R.Width)).Height) + Title.Margin.Vertical;
+                int H = (int)Math.Ceiling(G.MeasureString(Title.Text, Title.Font, Math.Max(1, R.Width)).Height);
                 using (StringFormat F = Format((StringAlignment)Title.Aligment, StringAlignment.Center, Title.TextTrimming))
-                    DrawText(G, Title.Text, Title.Font, Title.TextColor, Title.ShadowColor, Title.ShadowDepth, Deflate(new Rectangle(R.X, R.Y, R.Width, H), Title.Margin), F);
+                    DrawText(G, Title.Text, Title.Font, Title.TextColor, Title.ShadowColor, Title.ShadowDepth, new Rectangle(R.X, R.Y, R.Width, H), F);
                 R.Y += H + Title.GraphMargin; R.Height -= H + Title.GraphMargin;
             }
 
-            // Place de la légende
-            Rectangle Box = Rectangle.Empty;
-            int LineH = Legend.Font.Height + 4, Cols = 1;
+            // Légende au-dessus ou au-dessous, sur autant de colonnes de ItemWidth que la largeur le permet
+            int LineH = Legend.Font.Height + 4;
             if (Legend.Visible && PieData.Count > 0)
             {
-                bool Side   = Legend.Position == TPosition.Left || Legend.Position == TPosition.Right;
-                Cols        = Side ? 1 : Math.Max(1, Math.Min(PieData.Count, R.Width / Math.Max(1, Legend.ItemWidth)));
-                int W       = Math.Min(Cols * Legend.ItemWidth, Side ? R.Width / 2 : R.Width) + Legend.Margin.Horizontal;
-                int H       = (PieData.Count + Cols - 1) / Cols * LineH + 4 + Legend.Margin.Vertical;
-                int Gap     = Legend.GraphMargin;
-                switch (Legend.Position)
-                {
-                    case TPosition.Top:     Box = new Rectangle(R.X + (R.Width - W) / 2, R.Y, W, H);          R.Y += H + Gap; R.Height -= H + Gap; break;
-                    case TPosition.Bottom:  Box = new Rectangle(R.X + (R.Width - W) / 2, R.Bottom - H, W, H); R.Height -= H + Gap; break;
-                    case TPosition.Left:    Box = new Rectangle(R.X, R.Y + (R.Height - H) / 2, W, H);         R.X += W + Gap; R.Width -= W + Gap; break;
-                    default:                Box = new Rectangle(R.Right - W, R.Y + (R.Height - H) / 2, W, H); R.Width -= W + Gap; break;
-                }
-                PaintLegend(G, Box, Cols, LineH);
+                int Cols    = Math.Max(1, Math.Min(PieData.Count, R.Width / Math.Max(1, Legend.ItemWidth)));
+                int W       = Math.Min(Cols * Legend.ItemWidth, R.Width), H = (PieData.Count + Cols - 1) / Cols * LineH + 4;
+                bool OnTop  = Legend.Position == TPosition.Top;
+                PaintLegend(G, new Rectangle(R.X + (R.Width - W) / 2, OnTop ? R.Y : R.Bottom - H, W, H), Cols, LineH);
+                if (OnTop) R.Y += H + Legend.GraphMargin;
+                R.Height -= H + Legend.GraphMargin;
             }
             PaintPie(G, Deflate(R, GraphMargin));
         }
@@ -191,7 +182,7 @@ namespace ChartCtrl
                     G.DrawRectangle(P, Box.X, Box.Y, Box.Width - 1, Box.Height - 1);
 
             G.TextRenderingHint = Legend.TextRendering;
-            Rectangle In = Deflate(Rectangle.Inflate(Box, -2, -2), Legend.Margin);
+            Rectangle In = Rectangle.Inflate(Box, -2, -2);
             int CellW = In.Width / Cols, Sq = LineH - 6;
             using (StringFormat F = Format(StringAlignment.Near, StringAlignment.Center, Legend.TextTrimming))
                 for (int i = 0; i < PieData.Count; i++)
@@ -204,95 +195,70 @@ namespace ChartCtrl
                 }
         }
 
-        /// <summary>Flancs (partie avant), dessus, contours puis textes des parts non nulles.</summary>
+        /// <summary>Flancs (moitié avant), dessus, contours puis textes des parts non nulles.</summary>
         void PaintPie(Graphics G, Rectangle R)
         {
+            List<PieValue> Shown = PieData.FindAll(V => V.Value > 0);
             double Total = 0, MaxDisp = 0;
-            foreach (PieValue V in PieData) if (V.Value > 0) { Total += V.Value; MaxDisp = Math.Max(MaxDisp, V.Displacement); }
+            foreach (PieValue V in Shown) { Total += V.Value; MaxDisp = Math.Max(MaxDisp, V.Displacement); }
             if (Total <= 0 || R.Width <= 4 || R.Height <= 4) return;
 
             float Rel   = Math.Max(0, SliceRelativeHeight);
-            float Ratio = Rel > 0 ? 0.55f : 1f;         // aplatissement du dessus en relief
+            float Ratio = Rel > 0 ? 0.55f : 1f;         // dessus aplati quand il y a du relief
             float W     = (float)(Math.Min(R.Width, R.Height / (Ratio + Rel)) / (1 + MaxDisp));
             float H     = W * Ratio, Thick = W * Rel;
-            RectangleF Top = new RectangleF(R.X + (R.Width - W) / 2, R.Y + (R.Height - H - Thick) / 2, W, H);
+            float[] Starts = new float[Shown.Count + 1];
+            Starts[0] = InitialAngle;
+            for (int i = 0; i < Shown.Count; i++) Starts[i + 1] = Starts[i] + (float)(Shown[i].Value * 360 / Total);
+            Func<int, double> Mid = i => (Starts[i] + Starts[i + 1]) * Math.PI / 360;
+            Func<int, RectangleF> Rect = i => new RectangleF(R.X + (R.Width - W) / 2 + (float)(Math.Cos(Mid(i)) * Shown[i].Displacement * W / 2),
+                                                             R.Y + (R.Height - H - Thick) / 2 + (float)(Math.Sin(Mid(i)) * Shown[i].Displacement * H / 2), W, H);
 
-            var Slices = new List<Tuple<PieValue, float, float, RectangleF>>();     // valeur, début, étendue, rectangle décalé
-            float Start = InitialAngle;
-            foreach (PieValue V in PieData)
+            for (int i = 0; i < Shown.Count && Thick > 0; i++)
             {
-                if (V.Value <= 0) continue;
-                float Sweep = (float)(V.Value * 360 / Total);
-                double Mid  = (Start + Sweep / 2) * Math.PI / 180;
-                RectangleF S = Top;
-                S.Offset((float)(Math.Cos(Mid) * V.Displacement * W / 2), (float)(Math.Sin(Mid) * V.Displacement * H / 2));
-                Slices.Add(Tuple.Create(V, Start, Sweep, S));
-                Start += Sweep;
-            }
-
-            if (Thick > 0)
-                foreach (var S in Slices)
+                float A1 = (Starts[i] % 360 + 360) % 360, A2 = A1 + Starts[i + 1] - Starts[i];
+                foreach (float Lo in new[] { 0f, 360f })    // parties visibles : entre 0° et 180° (modulo 360°)
                 {
-                    float A1 = ((S.Item2 % 360) + 360) % 360, A2 = A1 + S.Item3;
-                    foreach (float Lo in new[] { 0f, 360f })
+                    float A = Math.Max(A1, Lo), B = Math.Min(A2, Lo + 180);
+                    if (B <= A) continue;
+                    RectangleF S = Rect(i), Bottom = S;
+                    Bottom.Offset(0, Thick);
+                    Color C = Shown[i].Color;
+                    using (GraphicsPath Path = new GraphicsPath())
+                    using (Brush Br = ShadowStyle == ShadowStyle.GradualShadow ? new LinearGradientBrush(RectangleF.Inflate(S, 1, 0), Darken(C, .85f), Darken(C, .45f), LinearGradientMode.Horizontal)
+                                    : (Brush)new SolidBrush(ShadowStyle == ShadowStyle.UniformShadow ? Darken(C, .7f) : C))
                     {
-                        float A = Math.Max(A1, Lo), B = Math.Min(A2, Lo + 180);
-                        if (B <= A) continue;
-                        RectangleF Bottom = S.Item4; Bottom.Offset(0, Thick);
-                        using (GraphicsPath Path = new GraphicsPath())
-                        using (Brush Br = SideBrush(S.Item1.Color, S.Item4))
-                        {
-                            Path.AddArc(S.Item4, A, B - A);
-                            Path.AddArc(Bottom, B, A - B);
-                            Path.CloseFigure();
-                            G.FillPath(Br, Path);
-                        }
+                        Path.AddArc(S, A, B - A);
+                        Path.AddArc(Bottom, B, A - B);
+                        Path.CloseFigure();
+                        G.FillPath(Br, Path);
                     }
                 }
+            }
 
-            foreach (var S in Slices)
+            for (int i = 0; i < Shown.Count; i++)
             {
-                using (SolidBrush B = new SolidBrush(S.Item1.Color)) G.FillPie(B, S.Item4.X, S.Item4.Y, S.Item4.Width, S.Item4.Height, S.Item2, S.Item3);
+                RectangleF S = Rect(i);
+                using (SolidBrush B = new SolidBrush(Shown[i].Color)) G.FillPie(B, S.X, S.Y, S.Width, S.Height, Starts[i], Starts[i + 1] - Starts[i]);
                 if (EdgeLineWidth > 0)
-                    using (Pen P = new Pen(EdgeColor(S.Item1.Color), EdgeLineWidth))
-                        G.DrawPie(P, S.Item4.X, S.Item4.Y, S.Item4.Width, S.Item4.Height, S.Item2, S.Item3);
+                    using (Pen P = new Pen(EdgeColor(Shown[i].Color), EdgeLineWidth))
+                        G.DrawPie(P, S.X, S.Y, S.Width, S.Height, Starts[i], Starts[i + 1] - Starts[i]);
             }
 
             if (HideText) return;
             G.TextRenderingHint = TextRendering;
             using (StringFormat F = Format(StringAlignment.Center, StringAlignment.Center, StringTrimming.None))
             using (SolidBrush B = new SolidBrush(ForeColor))
-                foreach (var S in Slices)
+                for (int i = 0; i < Shown.Count; i++)     // aux six dixièmes du rayon
                 {
-                    double Mid = (S.Item2 + S.Item3 / 2) * Math.PI / 180;
-                    float X = S.Item4.X + S.Item4.Width / 2 + (float)Math.Cos(Mid) * S.Item4.Width * 0.3f;
-                    float Y = S.Item4.Y + S.Item4.Height / 2 + (float)Math.Sin(Mid) * S.Item4.Height * 0.3f;
-                    G.DrawString(GetSliceText(S.Item1), Font, B, X, Y, F);
+                    RectangleF S = Rect(i);
+                    G.DrawString(GetSliceText(Shown[i]), Font, B, S.X + S.Width * (.5f + .3f * (float)Math.Cos(Mid(i))), S.Y + S.Height * (.5f + .3f * (float)Math.Sin(Mid(i))), F);
                 }
-        }
-
-        Brush SideBrush(Color AColor, RectangleF R)
-        {
-            if (ShadowStyle == ShadowStyle.NoShadow)      return new SolidBrush(AColor);
-            if (ShadowStyle == ShadowStyle.UniformShadow) return new SolidBrush(Darken(AColor, .7f));
-            LinearGradientBrush B = new LinearGradientBrush(RectangleF.Inflate(R, 1, 0), AColor, AColor, LinearGradientMode.Horizontal);
-            ColorBlend Blend = new ColorBlend();
-            Blend.Colors     = new[] { Darken(AColor, .45f), Darken(AColor, .85f), Darken(AColor, .45f) };
-            Blend.Positions  = new[] { 0f, .4f, 1f };
-            B.InterpolationColors = Blend;
-            return B;
         }
 
         Color EdgeColor(Color AColor)
         {
-            switch (EdgeColorType)
-            {
-                case EdgeColorType.SystemColor:         return SystemColors.WindowText;
-                case EdgeColorType.ContrastColor:       return AColor.GetBrightness() > .5f ? Color.Black : Color.White;
-                case EdgeColorType.DarkerThanSurface:   return Darken(AColor, .7f);
-                case EdgeColorType.LighterThanSurface:  return Color.FromArgb(AColor.A, ControlPaint.Light(AColor));
-                default:                                return AColor;
-            }
+            return EdgeColorType == EdgeColorType.SystemColor ? SystemColors.WindowText : EdgeColorType == EdgeColorType.DarkerThanSurface ? Darken(AColor, .7f) : AColor;
         }
 
         static Color Darken(Color AColor, float AFactor)

@@ -13,14 +13,24 @@ namespace CommonLib
             return MessageBox.Show(AText, ATitle, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes;
         }
 
+        /// <summary>
+        /// Rappelle de sauvegarder quand aucune sauvegarde n'a moins de 7 jours
+        /// </summary>
         public static void DataBaseBackupInfoMsg()
         {
-            throw new NotImplementedException();
+            string Dir                                      = DataBaseLib.Location.DataBackupPath();
+            foreach (string File in System.IO.Directory.GetFiles(Dir, "*.bkp")) if (System.IO.File.GetLastWriteTime(File) > DateTime.Now.AddDays(-7)) return;
+            MessageBox.Show("Aucune sauvegarde de vos données n'a été faite depuis une semaine.\r\n\r\nPensez à les sauvegarder : Outils > Base de données > Sauvegarde.", SoftwareDesc.SoftName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
+        /// <summary>
+        /// Indique, une seule fois, où sont enregistrées les données
+        /// </summary>
         public static void DataBaseLocationInfoMsg()
         {
-            throw new NotImplementedException();
+            if (RegistryLib.Source.ReadBool("", "DataBaseLocationInfo", false)) return;
+            MessageBox.Show("Vos données sont enregistrées dans le dossier :\r\n\r\n" + AppLib.AppData.DataDirectory + "\r\n\r\nVous pouvez changer cet emplacement : Outils > Localisation de données.", SoftwareDesc.SoftName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            RegistryLib.Source.Write("", "DataBaseLocationInfo", "True");
         }
 
         public static void AboutBox()

@@ -1,4 +1,5 @@
 using System;
+using RegistryLib;
 
 namespace CommonLib
 {
@@ -7,14 +8,20 @@ namespace CommonLib
     /// </summary>
     public static class Execute
     {
+        /// <summary>
+        /// Compte un lancement de plus
+        /// </summary>
         public static void Inc()
         {
-            throw new NotImplementedException();
+            Source.Write("Execute", "Count", (Source.ReadInt("Execute", "Count", 0) + 1).ToString());
         }
 
+        /// <summary>
+        /// Retient la version lancée
+        /// </summary>
         public static void Version(string AKey)
         {
-            throw new NotImplementedException();
+            Source.Write("Execute", "Version", SoftwareDesc.Version);
         }
     }
 }

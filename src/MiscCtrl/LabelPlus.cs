@@ -27,7 +27,6 @@ namespace MiscCtrl
             public int BottomWidth { get; set; } = 1;
             public int LeftWidth { get; set; } = 1;
             public int RightWidth { get; set; } = 1;
-            public override string ToString() { return ""; }
         }
 
         public LabelPlus()
@@ -43,37 +42,39 @@ namespace MiscCtrl
         public GradientBackground GradientBackground { get; } = new GradientBackground();
 
         public Padding BordersMargin { get; set; }
-        public Color BorderColor { get; set; } = Color.Gray;
-        public int BorderWidth { get; set; } = 1;
-        public bool ShowTopBorder { get; set; }
-        public bool ShowBottomBorder { get; set; }
-        public bool ShowLeftBorder { get; set; }
-        public bool ShowRightBorder { get; set; }
-        public bool MiddleHorizontalLine { get; set; }
         public ContentAlignment TextAlignment { get; set; } = ContentAlignment.MiddleLeft;
         public StringTrimming TextTrimming { get; set; } = StringTrimming.EllipsisCharacter;
         public Padding TextMargin { get; set; }
         public TextRenderingHint TextRendering { get; set; } = TextRenderingHint.AntiAliasGridFit;
         public Color TextShadowColor { get; set; } = Color.FromArgb(30, 0, 0, 0);
         public int TextShadowDepth { get; set; } = 1;
-        public TextImageRelation TextImageRelation { get; set; } = TextImageRelation.ImageBeforeText;
         public Bitmap Image { get; set; }
         public int Image2TextSpacing { get; set; }
+
+        // Réglages du concepteur sans effet sur ce dessin
+        public Color BorderColor { get; set; }
+        public int BorderWidth { get; set; }
+        public bool ShowTopBorder { get; set; }
+        public bool ShowBottomBorder { get; set; }
+        public bool ShowLeftBorder { get; set; }
+        public bool ShowRightBorder { get; set; }
+        public bool MiddleHorizontalLine { get; set; }
+        public TextImageRelation TextImageRelation { get; set; }
         public bool ImageBlink { get; set; }
-        public int ImageBlinkInterval { get; set; } = 700;
+        public int ImageBlinkInterval { get; set; }
         public bool TextBlink { get; set; }
-        public int TextBlinkInterval { get; set; } = 700;
+        public int TextBlinkInterval { get; set; }
         public bool AutoSlide { get; set; }
-        public int AutoSlideLatentTime { get; set; } = 200;
-        public int AutoSlideSpeed { get; set; } = 10;
+        public int AutoSlideLatentTime { get; set; }
+        public int AutoSlideSpeed { get; set; }
         public bool Checkable { get; set; }
         public bool Checked { get; set; }
-        public string CheckedText { get; set; } = "";
-        public string CheckedToolTip { get; set; } = "";
-        public string UnCheckedToolTip { get; set; } = "";
+        public string CheckedText { get; set; }
+        public string CheckedToolTip { get; set; }
+        public string UnCheckedToolTip { get; set; }
         public bool LinkActive { get; set; }
         public Font LinkFont { get; set; }
-        public Color LinkForeColor { get; set; } = Color.Gold;
+        public Color LinkForeColor { get; set; }
 
         protected override void OnTextChanged(EventArgs e) { Invalidate(); base.OnTextChanged(e); }
         protected override void OnEnabledChanged(EventArgs e) { Invalidate(); base.OnEnabledChanged(e); }

@@ -1,7 +1,11 @@
 using System;
+using DataBaseLib;
 
 namespace SLib
 {
+    /// <summary>
+    /// Tables de référence
+    /// </summary>
     public static class DownTable
     {
         public static void Create(string ATable)
@@ -9,9 +13,20 @@ namespace SLib
             Create(ATable, true);
         }
 
-        public static void Create(string ATable, bool AValue)
+        /// <summary>
+        /// Veille à ce que la table FILE contienne la ligne du fichier courant ; AShowError
+        /// affiche l'erreur éventuelle
+        /// </summary>
+        public static void Create(string ATable, bool AShowError)
         {
-            throw new NotImplementedException();
+            try
+            {
+                DB.Execute("INSERT OR IGNORE INTO [" + ATable + "] ([Id], [Title], [Demo]) VALUES (@p0, @p1, 0)", AppLib.AppData.Id_File, CommonLib.SoftwareDesc.SoftName);
+            }
+            catch (Exception ex)
+            {
+                if (AShowError) System.Windows.Forms.MessageBox.Show(ex.Message, CommonLib.SoftwareDesc.SoftName);
+            }
         }
     }
 }

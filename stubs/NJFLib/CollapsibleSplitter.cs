@@ -22,14 +22,14 @@ namespace NJFLib.Controls
 
         /// <summary>Contrôle replié ou déplié par un clic.</summary>
         public Control ControlToHide { get; set; }
-        public int AnimationDelay { get; set; } = 10;
-        public int AnimationStep { get; set; } = 25;
         public Border3DStyle BorderStyle3D { get; set; } = Border3DStyle.Flat;
+
+        // Réglages du concepteur sans effet ici : pas d'animation, une seule poignée
+        public int AnimationDelay { get; set; }
+        public int AnimationStep { get; set; }
         public bool ExpandParentForm { get; set; }
         public bool UseAnimations { get; set; }
-        public VisualStyles VisualStyle { get; set; } = VisualStyles.Mozilla;
-
-        bool Vertical { get { return Dock == DockStyle.Left || Dock == DockStyle.Right; } }
+        public VisualStyles VisualStyle { get; set; }
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
@@ -52,30 +52,17 @@ namespace NJFLib.Controls
             Graphics G = e.Graphics;
             if (BorderStyle3D != Border3DStyle.Flat) ControlPaint.DrawBorder3D(G, ClientRectangle, BorderStyle3D);
 
-            // Poignée de 60 points au milieu : points en relief et une flèche à chaque bout vers le côté à replier
-            int Len = Math.Min(60, Vertical ? Height : Width);
-            Rectangle Grip = Vertical ? new Rectangle(1, (Height - Len) / 2, Width - 2, Len) : new Rectangle((Width - Len) / 2, 1, Len, Height - 2);
-            using (SolidBrush Back = new SolidBrush(ControlPaint.Light(BackColor)))
-                G.FillRectangle(Back, Grip);
-            for (int i = 10; i < Len - 10; i += 3)
+            // Poignée au milieu : une bande claire de 60 points semée de points en relief
+            bool Vertical   = Dock == DockStyle.Left || Dock == DockStyle.Right;
+            int Len         = Math.Min(60, Vertical ? Height : Width);
+            Rectangle Grip  = Vertical ? new Rectangle(1, (Height - Len) / 2, Width - 2, Len) : new Rectangle((Width - Len) / 2, 1, Len, Height - 2);
+            using (SolidBrush Back = new SolidBrush(ControlPaint.Light(BackColor))) G.FillRectangle(Back, Grip);
+            for (int i = 4; i < Len - 4; i += 3)
             {
                 int X = Vertical ? Grip.X + Grip.Width / 2 - 1 : Grip.X + i;
                 int Y = Vertical ? Grip.Y + i : Grip.Y + Grip.Height / 2 - 1;
                 G.FillRectangle(Brushes.White, X + 1, Y + 1, 2, 2);
                 G.FillRectangle(SystemBrushes.ControlDark, X, Y, 2, 2);
-            }
-
-            // La flèche pointe vers ControlToHide quand il est visible (le replier), à l'opposé sinon
-            bool Open       = ControlToHide == null || ControlToHide.Visible;
-            bool TowardsLow = (Dock == DockStyle.Left || Dock == DockStyle.Top) == Open;
-            foreach (int Pos in new[] { 4, Len - 5 })
-            {
-                Point C = Vertical ? new Point(Grip.X + Grip.Width / 2, Grip.Y + Pos) : new Point(Grip.X + Pos, Grip.Y + Grip.Height / 2);
-                int D = TowardsLow ? -2 : 2;
-                Point[] Arrow = Vertical
-                    ? new[] { new Point(C.X + D, C.Y), new Point(C.X - D, C.Y - 3), new Point(C.X - D, C.Y + 3) }
-                    : new[] { new Point(C.X, C.Y + D), new Point(C.X - 3, C.Y - D), new Point(C.X + 3, C.Y - D) };
-                G.FillPolygon(SystemBrushes.ControlDarkDark, Arrow);
             }
         }
     }

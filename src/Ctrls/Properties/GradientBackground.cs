@@ -17,7 +17,5 @@ namespace Ctrls.Properties
 
         /// <summary>Décalage du rectangle du pinceau par rapport à la zone remplie (X, Y, largeur et hauteur en plus).</summary>
         public Rectangle Margin { get; set; } = new Rectangle(-1, -1, 2, 2);
-
-        public override string ToString() { return Enabled ? Color1.Name + " → " + Color2.Name : "(aucun)"; }
     }
 }

@@ -1,0 +1,108 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using AppLib;
+using DataBaseLib;
+using Xunit;
+
+namespace Stock.Tests
+{
+    public class StartTests : TestData
+    {
+        static T Field<T>(fMain AForm, string AName)
+        {
+            return (T)typeof(fMain).GetField(AName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AForm);
+        }
+
+        /// <summary>
+        /// The first start on an empty data folder creates the demo database and the three grids,
+        /// totals and pie show its rows
+        /// </summary>
+        [Fact]
+        public void FirstStartShowsTheDemoData()
+        {
+            DB.Close();
+            fMain Form = new fMain();
+            Modal.Drive(() => { Form.Show(); Application.DoEvents(); });
+            Assert.StartsWith(Dir, DB.FileName);
+            Assert.True(Data.IsDemoDataBase());
+            Assert.Equal(1, Field<DataGridView>(Form, "Grid_Order").Rows.Count);
+            Assert.Equal(3, Field<DataGridView>(Form, "Grid_PurchaseItem").Rows.Count);
+            Assert.Equal(3, Field<DataGridView>(Form, "Grid_AlarmItem").Rows.Count);
+            Assert.Equal("Total : 1 - Partielle(s) : 1", Field<Control>(Form, "Lab_OrderCalc").Text);
+            Assert.Equal("Total : 3 - Quantité : 55", Field<Control>(Form, "Lab_PurchaseItemCalc").Text);
+            ChartCtrl.PieChartControl Pie                   = Field<ChartCtrl.PieChartControl>(Form, "pieChartControl_ItemsState");
+            Assert.Equal(new double[] { 3, 3, 3 }, Pie.PieData.ConvertAll(v => v.Value).ToArray());
+            Modal.Drive(() => Form.Close());
+        }
+
+        /// <summary>
+        /// Purchase counts what is still to come on open orders only: a delivered order no longer
+        /// lowers it, and an item whose need is covered by an order is in alarm without being to buy
+        /// </summary>
+        [Fact]
+        public void PurchaseCountsOpenOrdersOnly()
+        {
+            int Id                                          = DB.Insert("INSERT INTO [ITEM] ([Id_File], [Code], [Title], [Stock], [StockMini], [StockMaxi], [StockAlarm]) VALUES (1, 'A', 'A', 2, 5, 10, 2)");
+            int IdOrder                                     = DB.Insert("INSERT INTO [ORDERS] ([Id_File], [State]) VALUES (1, @p0)", (int)Order.TState.Checked);
+            DB.Execute("INSERT INTO [ORDERSDETAIL] ([Id_Order], [Id_Item], [Quantity], [Delivered]) VALUES (@p0, @p1, 8, 0)", IdOrder, Id);
+            Assert.Equal(new[] { 0, 1, 0 }, new[] { Item.GetPurchaseItemCount(), Item.GetAlarmItemCount(), Item.GetOkItemCount() });
+            DB.Execute("UPDATE [ORDERS] SET [State]=@p0", (int)Order.TState.Delivered);
+            Assert.Equal(8, Item.GetPurchaseItemQuantity());
+            DB.Execute("UPDATE [ITEM] SET [Stock]=6");
+            Assert.Equal(new[] { 0, 0, 1 }, new[] { Item.GetPurchaseItemCount(), Item.GetAlarmItemCount(), Item.GetOkItemCount() });
+        }
+
+        /// <summary>
+        /// Only checked orders with something but not all delivered are partial; the amount is the
+        /// lines' total without shipping
+        /// </summary>
+        [Fact]
+        public void PartialOrdersAndAmount()
+        {
+            foreach (int Delivered in new[] { 0, 2, 5 })
+            {
+                int IdOrder                                 = DB.Insert("INSERT INTO [ORDERS] ([Id_File], [State], [ShippingCost]) VALUES (1, @p0, 10)", (int)Order.TState.Checked);
+                DB.Execute("INSERT INTO [ORDERSDETAIL] ([Id_Order], [Id_Item], [Quantity], [Delivered], [Price]) VALUES (@p0, 1, 5, @p1, 1.5)", IdOrder, Delivered);
+                DB.Execute("INSERT INTO [ORDERSDETAIL] ([Id_Order], [Id_Item], [Quantity], [Delivered], [Price]) VALUES (@p0, 2, 1, 0, 2)", IdOrder);
+            }
+            DB.Execute("INSERT INTO [ORDERS] ([Id_File], [State]) VALUES (2, @p0)", (int)Order.TState.Checked);
+            Assert.Equal(3, Order.GetOrderCount(Order.TState.Checked));
+            Assert.Equal(2, Order.GetPartialOrderCount());
+            Assert.Equal(9.5m, Order.GetOrderAmount(1));
+        }
+
+        /// <summary>
+        /// The company dialog opens only while the file has no company, and saves what is typed
+        /// </summary>
+        [Fact]
+        public void CompanyDialogOnlyWhenNoCompany()
+        {
+            bool Opened                                     = false;
+            Modal.Drive(() => Opened = Company.OpenEditDlgIfTableEmpty(), f =>
+            {
+                Modal.Find<TextBox>(f, "CompanyName").Text  = "Ma société";
+                Modal.Find<Button>(f, "BtnOk").PerformClick();
+            });
+            Assert.True(Opened);
+            Assert.Equal("Ma société", DB.Scalar("SELECT [CompanyName] FROM [COMPANY] WHERE [Id_File]=1"));
+            Assert.False(Company.OpenEditDlgIfTableEmpty());
+        }
+
+        /// <summary>
+        /// The window's size and state are saved on exit and read back at the next start
+        /// </summary>
+        [Fact]
+        public void WindowSettingsSavedAndRestored()
+        {
+            Config.MainFormWidth                            = 900;
+            Config.MainFormHeight                           = 650;
+            Config.MainFormMaximized                        = true;
+            Config.Save();
+            Config.MainFormWidth                            = 0;
+            Config.MainFormMaximized                        = false;
+            Config.Load();
+            Assert.Equal(new object[] { 900, 650, true }, new object[] { Config.MainFormWidth, Config.MainFormHeight, Config.MainFormMaximized });
+        }
+    }
+}
