@@ -11,7 +11,7 @@ using GfxLib;
 namespace ChartCtrl
 {
     /// <summary>Couleur du contour des parts.</summary>
-    public enum EdgeColorType { SystemColor, SurfaceColor, DarkerThanSurface }
+    public enum EdgeColorType { SurfaceColor, DarkerThanSurface }
 
     /// <summary>Ombrage du flanc du camembert.</summary>
     public enum ShadowStyle { NoShadow, UniformShadow, GradualShadow }
@@ -22,15 +22,15 @@ namespace ChartCtrl
     /// <summary>Camembert en relief avec titre, textes des parts et légende.</summary>
     public class PieChartControl : Control
     {
-        /// <summary>Fond du contrôle (dessiné seulement si Visible et non Transparent).</summary>
+        /// <summary>Fond du contrôle : réglages du concepteur sans effet, le fond reste celui du parent.</summary>
         [TypeConverter(typeof(ExpandableObjectConverter))]
         public class BackgroundProperties
         {
-            public Color Color1 { get; set; } = Color.White;
-            public Color Color2 { get; set; } = Color.White;
+            public Color Color1 { get; set; }
+            public Color Color2 { get; set; }
             public LinearGradientMode GradientMode { get; set; }
-            public bool Transparent { get; set; } = true;
-            public bool Visible { get; set; } = true;
+            public bool Transparent { get; set; }
+            public bool Visible { get; set; }
         }
 
         /// <summary>Légende : un carré de couleur et un texte par part.</summary>
@@ -141,10 +141,6 @@ namespace ChartCtrl
             G.SmoothingMode         = SmoothingMode;
             G.CompositingQuality    = CompositingQuality;
             G.InterpolationMode     = InterpolationMode;
-
-            if (Background.Visible && !Background.Transparent && Width > 0 && Height > 0)
-                using (LinearGradientBrush B = new LinearGradientBrush(ClientRectangle, Background.Color1, Background.Color2, Background.GradientMode))
-                    G.FillRectangle(B, ClientRectangle);
 
             Rectangle R = Deflate(ClientRectangle, ContentMargin);
 
@@ -258,7 +254,7 @@ namespace ChartCtrl
 
         Color EdgeColor(Color AColor)
         {
-            return EdgeColorType == EdgeColorType.SystemColor ? SystemColors.WindowText : EdgeColorType == EdgeColorType.DarkerThanSurface ? Darken(AColor, .7f) : AColor;
+            return EdgeColorType == EdgeColorType.DarkerThanSurface ? Darken(AColor, .7f) : AColor;
         }
 
         static Color Darken(Color AColor, float AFactor)

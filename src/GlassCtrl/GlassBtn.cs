@@ -168,7 +168,7 @@ namespace GlassCtrl
         }
 
         /// <summary>Rectangle aux coins de rayon ARadius, arrondis en haut et/ou en bas.</summary>
-        internal static GraphicsPath RoundRect(Rectangle R, int ARadius, bool ATopRound, bool ABottomRound)
+        static GraphicsPath RoundRect(Rectangle R, int ARadius, bool ATopRound, bool ABottomRound)
         {
             GraphicsPath Path = new GraphicsPath();
             int D = Math.Min(ARadius * 2, Math.Min(R.Width, R.Height));
@@ -199,7 +199,7 @@ namespace GlassCtrl
         }
 
         /// <summary>Bordure de largeur AWidth en dégradé vertical AColor1→AColor2.</summary>
-        internal static void PaintBorder(Graphics G, Rectangle R, int ARadius, bool ATopRound, bool ABottomRound, Color AColor1, Color AColor2, int AWidth)
+        static void PaintBorder(Graphics G, Rectangle R, int ARadius, bool ATopRound, bool ABottomRound, Color AColor1, Color AColor2, int AWidth)
         {
             if (AWidth <= 0 || R.Width <= AWidth || R.Height <= AWidth) return;
             using (GraphicsPath Path = RoundRect(Rectangle.Inflate(R, -(AWidth - 1) / 2, -(AWidth - 1) / 2), Math.Max(0, ARadius), ATopRound, ABottomRound))
