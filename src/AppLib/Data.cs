@@ -29,12 +29,12 @@ namespace AppLib
         /// </summary>
         public static void DeleteAll()
         {
-            DataBaseLib.DB.Execute("DELETE FROM [ORDERSDETAIL] WHERE [Id_Order] IN (SELECT [Id] FROM [ORDERS] WHERE [Id_File]=@p0)", AppData.Id_File);
+            DB.Execute("DELETE FROM [ORDERSDETAIL] WHERE [Id_Order] IN (SELECT [Id] FROM [ORDERS] WHERE [Id_File]=@p0)", AppData.Id_File);
             foreach (string Table in new[] { "ORDERS", "MOVEMENT", "ITEM", "CATEGORY", "LOCATION", "SUPPLIER", "COMPANY" })
             {
-                DataBaseLib.DB.Execute("DELETE FROM [" + Table + "] WHERE [Id_File]=@p0", AppData.Id_File);
+                DB.Execute("DELETE FROM [" + Table + "] WHERE [Id_File]=@p0", AppData.Id_File);
             }
-            DataBaseLib.DB.Execute("UPDATE [FILE] SET [Demo]=0 WHERE [Id]=@p0", AppData.Id_File);
+            DB.Execute("UPDATE [FILE] SET [Demo]=0 WHERE [Id]=@p0", AppData.Id_File);
         }
     }
 }

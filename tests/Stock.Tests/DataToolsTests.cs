@@ -117,23 +117,18 @@ namespace Stock.Tests
         }
 
         [Fact]
-        public void EraseAllEmptiesTheFileAndClearsDemo()
+        public void EraseAllEmptiesTheDemoFile()
         {
-            DB.Execute("INSERT INTO [FILE] ([Id], [Title], [Demo]) VALUES (1, 'Démo', 1)");
-            DB.Execute("INSERT INTO [COMPANY] ([Id_File], [CompanyName]) VALUES (1, 'Société')");
-            DB.Execute("INSERT INTO [SUPPLIER] ([Id_File], [CompanyName]) VALUES (1, 'Fournisseur')");
-            DB.Execute("INSERT INTO [CATEGORY] ([Id_File], [Title]) VALUES (1, 'Cat')");
-            DB.Execute("INSERT INTO [LOCATION] ([Id_File], [Title]) VALUES (1, 'Loc')");
-            DB.Execute("INSERT INTO [MOVEMENT] ([Id_File], [Id_Item], [Quantity]) VALUES (1, 1, 3)");
-            int IdOrder = DB.Insert("INSERT INTO [ORDERS] ([Id_File], [State]) VALUES (1, 0)");
-            DB.Execute("INSERT INTO [ORDERSDETAIL] ([Id_Order], [Id_Item], [Quantity]) VALUES (@p0, 1, 2)", IdOrder);
-            AddItem("A1", "Vis");
+            DB.Close();
+            System.IO.File.Delete(DB.FileName);
+            DataBase.Prepare();
             AddItem("Z9", "Autre fichier", 2);
+            Assert.True(Data.IsDemoDataBase());
 
             Data.DeleteAll();
+            Assert.False(Data.IsDemoDataBase());
             foreach (string Table in new[] { "COMPANY", "SUPPLIER", "CATEGORY", "LOCATION", "MOVEMENT", "ORDERS", "ORDERSDETAIL" }) Assert.Equal(0L, Count("SELECT COUNT(*) FROM [" + Table + "]"));
             Assert.Equal("Z9", DB.Scalar("SELECT [Code] FROM [ITEM]"));
-            Assert.Equal(0L, Count("SELECT [Demo] FROM [FILE] WHERE [Id]=@p0", 1));
         }
 
         [Fact]
