@@ -37,18 +37,16 @@ namespace CommonForm
         readonly TextBox Preview;
         readonly ComboBox SeparatorBox;
         readonly CheckBox Header;
-        readonly TableLayoutPanel Columns;
+        readonly Panel Columns;
         string[] Lines                                      = new string[0];
 
         public ImportTxt() : base("Importation d'un fichier texte")
         {
             Width                                           = 700;
-            Preview                                         = Add("Preview", "Aperçu", new TextBox { Multiline = true, ReadOnly = true, WordWrap = false, ScrollBars = ScrollBars.Both, Height = 130 });
+            Preview                                         = Add("Preview", "Aperçu", new TextBox { Multiline = true, ReadOnly = true, WordWrap = false, ScrollBars = ScrollBars.Both, Height = 130, TabStop = false });
             SeparatorBox                                    = Add("Separator", "Séparateur", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Height = 22 });
             Header                                          = Add("Header", "", new CheckBox { Text = "Première ligne = en-têtes", Height = 22 });
-            Columns                                         = Add("Columns", "Colonnes", new TableLayoutPanel { ColumnCount = 2, AutoScroll = true, Height = 260 });
-            Columns.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50));
-            Columns.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50));
+            Columns                                         = Add("Columns", "Colonnes", new Panel { AutoScroll = true, Height = 260 });
             SeparatorBox.Items.AddRange(SeparatorNames);
             Load                                            += (s, e) =>
             {
@@ -80,18 +78,18 @@ namespace CommonForm
             string[] First                                  = Strings.SplitFields(Lines.Length > 0 ? Lines[0] : "", Separators[SeparatorBox.SelectedIndex]);
             for (int i = 0; i < First.Length; i++)
             {
-                ComboBox Combo                              = new ComboBox { Name = "Column" + i.ToString(), DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Fill };
+                ComboBox Combo                              = new ComboBox { Name = "Column" + i.ToString(), DropDownStyle = ComboBoxStyle.DropDownList, Left = 250, Top = i * 27, Width = 250 };
                 Combo.Items.Add("(aucun)");
                 Combo.Items.AddRange(FieldsList.Lines.ToArray());
                 Combo.SelectedIndex                         = Header.Checked ? FieldsList.Lines.FindIndex(F => Same(F, First[i])) + 1 : 0;
-                Columns.Controls.Add(new Label { Text = "Colonne " + (i + 1).ToString() + " : " + First[i], AutoSize = false, Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleLeft });
+                Columns.Controls.Add(new Label { Text = "Colonne " + (i + 1).ToString() + " : " + First[i], AutoEllipsis = true, Left = 0, Top = i * 27 + 4, Width = 245 });
                 Columns.Controls.Add(Combo);
             }
         }
 
-        static bool Same(string A, string B)
+        static bool Same(string ALabel, string AHeader)
         {
-            return string.Equals(Strings.AccentReplace(A).Trim(), Strings.AccentReplace(B).Trim(), StringComparison.OrdinalIgnoreCase);
+            return string.Equals(Strings.AccentReplace(ALabel).Trim(), Strings.AccentReplace(AHeader).Trim(), StringComparison.OrdinalIgnoreCase);
         }
     }
 }

@@ -10,6 +10,7 @@ namespace DataBaseLib
     {
         public BackupLog() : base("Journal des sauvegardes", LoadLog)
         {
+            Grid.AutoSizeColumnsMode                        = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
         }
 
         static DataTable LoadLog()
