@@ -21,9 +21,10 @@ namespace FastReport
             TableLayoutPanel Tables                         = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 1, RowCount = Math.Max(1, AReport.Tables.Count) };
             foreach (DataTable Table in AReport.Tables)
             {
-                DataGridView Grid                           = new DataGridView { Name = Table.TableName, Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, BackgroundColor = Color.White, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells, DataSource = Table };
+                DataGridView Grid                           = new DataGridView { Name = Table.TableName, Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, BackgroundColor = Color.White, DataSource = Table };
                 GroupBox Box                                = new GroupBox { Text = Table.TableName + " (" + Table.Rows.Count.ToString() + ")", Dock = DockStyle.Fill };
                 Box.Controls.Add(Grid);
+                Shown                                       += (s, e) => Grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
                 Tables.RowStyles.Add(new RowStyle(SizeType.Percent, 100F / AReport.Tables.Count));
                 Tables.Controls.Add(Box);
             }
