@@ -67,6 +67,9 @@ namespace Stock
             // below are looked up by these names.
             Query_Order.DataSet.Tables[0].Columns.Add("DeliveredState", Type.GetType("System.Int32"));
             Query_Order.DataSet.Tables[0].Columns.Add("Amount", Type.GetType("System.Decimal"));
+            // Mono's grid does not show columns added to a table already bound to it: bind it again.
+            Grid_Order.DataSource = null;
+            Grid_Order.DataSource = Query_Order.DataSet.Tables[0];
 
             Grid_Order.Columns["Id"].Visible                        = false;
             Grid_Order.Columns["Id_File"].Visible                   = false;
