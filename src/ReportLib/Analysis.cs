@@ -79,11 +79,11 @@ namespace ReportLib
             /// </summary>
             void Render()
             {
-                TAnalysis Analysis                      = (TAnalysis)(Combo_Analysis.SelectedIndex + 1);
+                TAnalysis Current                       = (TAnalysis)(Combo_Analysis.SelectedIndex + 1);
                 Text                                    = "Synthèses - " + Titles[Combo_Analysis.SelectedIndex];
-                Panel_Period.Visible                    = Analysis == TAnalysis.Movement;
-                Panel_Days.Visible                      = Analysis == TAnalysis.Dormant;
-                Html                                    = GetHtml(Analysis, Date_From.Value.Date, Date_To.Value.Date, (int)Num_Days.Value);
+                Panel_Period.Visible                    = Current == TAnalysis.Movement;
+                Panel_Days.Visible                      = Current == TAnalysis.Dormant;
+                Html                                    = GetHtml(Current, Date_From.Value.Date, Date_To.Value.Date, (int)Num_Days.Value);
                 Browser.DocumentText                    = Html;
             }
         }
