@@ -60,7 +60,6 @@ namespace ReportLib
             PieChartControl Pie                         = new PieChartControl { Name = "Pie", Dock = DockStyle.Fill, BackColor = Color.White };
             ChartForm(AForm, AChart);
             Pie.Title.Text                              = Titles[(int)AChart - 1];
-            Pie.Legend.Position                         = TPosition.Right;
             Pie.PieData.AddRange(AValues);
             AForm.Controls.Add(Pie);
             Pie.RefreshPie();
