@@ -32,6 +32,7 @@ namespace CommonForm
             ButtonBar.Dock                                  = DockStyle.Bottom;
             ButtonBar.Height                                = 36;
             ButtonBar.FlowDirection                         = FlowDirection.RightToLeft;
+            Grid.ColumnAdded                                += (s, e) => { if (e.Column.Name == "Id") e.Column.Visible = false; };
             Controls.Add(Grid);
             Controls.Add(ButtonBar);
             AddButton("Fermer", null).DialogResult          = DialogResult.Cancel;
@@ -56,7 +57,6 @@ namespace CommonForm
         {
             int Id                                          = Grid.Columns.Contains("Id") ? SelectedId : -1;
             Grid.DataSource                                 = FLoad();
-            if (Grid.Columns.Contains("Id")) Grid.Columns["Id"].Visible = false;
             DataBaseLib.DataGrid.MoveToIndex(Grid, Id);
         }
 
