@@ -22,6 +22,7 @@ namespace CommonForm
         {
             Text                                            = ATitle;
             Width                                           = 520;
+            Height                                          = 90;
             StartPosition                                   = FormStartPosition.CenterParent;
             FormBorderStyle                                 = FormBorderStyle.FixedDialog;
             MaximizeBox                                     = false;
@@ -48,12 +49,13 @@ namespace CommonForm
         /// </summary>
         public T Add<T>(string AName, string ALabel, T AControl) where T : Control
         {
+            int RowHeight                                   = AControl.Height + 6;
             AControl.Name                                   = AName;
             AControl.Dock                                   = DockStyle.Fill;
             Fields.Controls.Add(new Label { Text = ALabel, AutoSize = false, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft });
             Fields.Controls.Add(AControl);
-            Fields.RowStyles.Add(new RowStyle(SizeType.Absolute, AControl.Height + 6));
-            Height                                          = Math.Min(700, Height + AControl.Height + 6);
+            Fields.RowStyles.Add(new RowStyle(SizeType.Absolute, RowHeight));
+            Height                                          = Math.Min(700, Height + RowHeight);
             return AControl;
         }
 
