@@ -16,14 +16,20 @@ namespace CommonLib
             Process.Start(ADir + "unins000.exe", "/VERYSILENT /SUPPRESSMSGBOXES /NORESTART");
         }
 
+        /// <summary>
+        /// Ouvre l'adresse dans le navigateur du bureau (xdg-open sous Linux)
+        /// </summary>
         public static void Web(string AUrl)
         {
-            throw new NotImplementedException();
+            Process.Start(new ProcessStartInfo(AUrl) { UseShellExecute = true });
         }
 
+        /// <summary>
+        /// Ouvre la documentation livrée avec le programme (Doc/index.html)
+        /// </summary>
         public static void Doc()
         {
-            throw new NotImplementedException();
+            Web(System.IO.Path.Combine(Path.Software(), "Doc", "index.html"));
         }
     }
 }
