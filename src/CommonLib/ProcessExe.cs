@@ -17,11 +17,13 @@ namespace CommonLib
         }
 
         /// <summary>
-        /// Ouvre l'adresse dans le navigateur du bureau (xdg-open sous Linux)
+        /// Ouvre l'adresse (ou le fichier) dans le navigateur du bureau ; sous Linux par xdg-open,
+        /// que Mono ne lance pas de lui-même
         /// </summary>
         public static void Web(string AUrl)
         {
-            Process.Start(new ProcessStartInfo(AUrl) { UseShellExecute = true });
+            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + AUrl + "\"");
+            else Process.Start(new ProcessStartInfo(AUrl) { UseShellExecute = true });
         }
 
         /// <summary>
