@@ -16,14 +16,22 @@ namespace CommonLib
             Process.Start(ADir + "unins000.exe", "/VERYSILENT /SUPPRESSMSGBOXES /NORESTART");
         }
 
+        /// <summary>
+        /// Ouvre l'adresse (ou le fichier) dans le navigateur du bureau ; sous Linux par xdg-open,
+        /// que Mono ne lance pas de lui-même
+        /// </summary>
         public static void Web(string AUrl)
         {
-            throw new NotImplementedException();
+            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + AUrl + "\"");
+            else Process.Start(new ProcessStartInfo(AUrl) { UseShellExecute = true });
         }
 
+        /// <summary>
+        /// Ouvre la documentation livrée avec le programme (Doc/index.html)
+        /// </summary>
         public static void Doc()
         {
-            throw new NotImplementedException();
+            Web(System.IO.Path.Combine(Path.Software(), "Doc", "index.html"));
         }
     }
 }
