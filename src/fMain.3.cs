@@ -235,7 +235,7 @@ namespace Stock
             this.Menu_File_Printer.Name = "Menu_File_Printer";
             this.Menu_File_Printer.Size = new Size(235, 22);
             this.Menu_File_Printer.Text = "Configuration de l'&imprimante";
-            this.Menu_File_Printer.Visible = false;
+            this.Menu_File_Printer.Visible = true;
             this.Menu_File_Printer.Click += new EventHandler(this.Menu_File_Printer_Click);
             //
             // Menu_File_Scanner
