@@ -43,9 +43,17 @@ namespace AppLib
                 return Path.Data(true);
             }
 
+            /// <summary>
+            /// Dernier état noté par SetDataDirReIndex
+            /// </summary>
+            public static bool DataDirReIndex;
+
+            /// <summary>
+            /// Note l'état AValue de la vérification de la clé
+            /// </summary>
             public static void SetDataDirReIndex(bool AValue)
             {
-                throw new NotImplementedException();
+                DataDirReIndex                              = AValue;
             }
         }
     }

@@ -7,9 +7,13 @@ namespace AppLib
     /// </summary>
     public static class Shareware
     {
+        /// <summary>
+        /// Au démarrage : la clé enregistrée sera vérifiée, aucun message n'a encore été vu
+        /// </summary>
         public static void Init()
         {
-            throw new NotImplementedException();
+            SharewareLib.Key.Reset();
+            SharewareLib.Dialog.BtnText                     = "";
         }
     }
 }

@@ -8,5 +8,10 @@ namespace SharewareLib
         /// Secondes d'utilisation entre deux messages
         /// </summary>
         public static int TimeCount = 600;
+
+        /// <summary>
+        /// Prix d'une licence (bon de commande par courrier)
+        /// </summary>
+        public static decimal Price = 29;
     }
 }

@@ -1,12 +1,16 @@
 using System;
+using CommonLib;
 
 namespace SharewareLib
 {
     public static class OnLine
     {
+        /// <summary>
+        /// Ouvre la page de commande en ligne du site de l'éditeur
+        /// </summary>
         public static void Registration()
         {
-            throw new NotImplementedException();
+            ProcessExe.Web(SoftwareDesc.WebSite + "/commande");
         }
     }
 }
