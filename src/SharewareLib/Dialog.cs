@@ -72,6 +72,7 @@ namespace SharewareLib
                 Quantity.ValueChanged                       += ShowTotal;
                 ShowTotal(null, null);
                 Dlg.BtnOk.Text                              = "Imprimer";
+                Dlg.StartPosition                           = FormStartPosition.CenterScreen;
                 Dlg.Check                                   = () =>
                 {
                     List<string> Lines                      = new List<string> { "Bon de commande " + SoftwareDesc.SoftName + " - " + DateTime.Today.ToShortDateString(), "" };
@@ -92,6 +93,7 @@ namespace SharewareLib
             using (FieldsDlg Dlg = new FieldsDlg("Saisie de la clé de déblocage"))
             {
                 TextBox Text                                = Dlg.AddText("Key", "Clé de déblocage", "");
+                Dlg.StartPosition                           = FormStartPosition.CenterScreen;
                 Dlg.Check                                   = () =>
                 {
                     string Value                            = Text.Text.Trim();
