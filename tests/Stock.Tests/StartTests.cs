@@ -23,7 +23,7 @@ namespace Stock.Tests
         {
             DB.Close();
             fMain Form = new fMain();
-            Modal.Drive(() => { Form.Show(); Application.DoEvents(); });
+            Form.Show();
             Assert.StartsWith(Dir, DB.FileName);
             Assert.True(Data.IsDemoDataBase());
             Assert.Equal(1, Field<DataGridView>(Form, "Grid_Order").Rows.Count);

@@ -61,8 +61,9 @@ namespace Stock.Tests
                 {
                     if (Seen.Contains(Form) || !Form.Visible) continue;
                     Seen.Add(Form);
-                    if (Queue.Count > 0) Queue.Dequeue()(Form);
-                    else Form.Close();
+                    // Handed on after the tick, so that a dialog the action opens is driven too.
+                    Action<Form> Act                        = Queue.Count > 0 ? Queue.Dequeue() : (f => f.Close());
+                    Form.BeginInvoke((Action)(() => Act(Form)));
                 }
             };
             Timer.Start();
