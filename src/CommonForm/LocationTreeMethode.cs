@@ -2,11 +2,17 @@ using System;
 
 namespace CommonForm
 {
+    /// <summary>
+    /// Arbre des localisations
+    /// </summary>
     public static class LocationTreeMethode
     {
-        public static void ShowDialog(bool ASelect, bool AValue)
+        /// <summary>
+        /// Édite l'arbre des localisations ; avec ASelect renvoie la localisation choisie (null sinon). AValue est sans effet.
+        /// </summary>
+        public static string ShowDialog(bool ASelect, bool AValue)
         {
-            throw new NotImplementedException();
+            return TreeDlg.Open("LOCATION", "Location", "Localisations", ASelect);
         }
     }
 }
