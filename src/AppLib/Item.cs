@@ -127,7 +127,7 @@ namespace AppLib
         /// </summary>
         static TextBox AddTree(FieldsDlg ADlg, string AName, string ALabel, object AValue, Func<string> AChoose)
         {
-            Panel Line                                      = ADlg.Add(AName + "Line", ALabel, new Panel { Height = 22 });
+            Panel Line                                      = ADlg.Add(AName + "Line", ALabel, new Panel { Height = 22, MaximumSize = new System.Drawing.Size(10000, 22) });
             TextBox Text                                    = new TextBox { Name = AName, Text = Convert.ToString(AValue), Dock = DockStyle.Fill };
             Button Btn                                      = new Button { Name = AName + "Btn", Text = "...", Width = 30, Dock = DockStyle.Right };
             Btn.Click                                       += (s, e) => Text.Text = AChoose() ?? Text.Text;
