@@ -35,6 +35,7 @@ namespace AppLib
             {
                 Dlg.Grid.Columns["Montant"].DefaultCellStyle.Format = CommonLib.Culture.Format.CurrencyString();
                 Dlg.Grid.Columns["Port"].DefaultCellStyle.Format    = CommonLib.Culture.Format.CurrencyString();
+                Dlg.Grid.Columns["Date"].DefaultCellStyle.Format    = "d";
             };
             Dlg.ShowDialog();
         }
@@ -106,9 +107,7 @@ namespace AppLib
             DataRow Row                                     = Orders.Rows.Count > 0 ? Orders.Rows[0] : null;
             int Id_Supplier                                 = Row == null ? AId_Supplier : Convert.ToInt32(Row["Id_Supplier"]);
             DataTable Supplier                              = DB.Select("SELECT [CompanyName], [CustomerNo] FROM [SUPPLIER] WHERE [Id]=@p0", Id_Supplier);
-            DataTable Lines                                 = DB.Select("SELECT [Id], [Id_Item], [Quantity], [Delivered], [Price] FROM [ORDERSDETAIL] WHERE [Id_Order]=@p0 ORDER BY [Id]", Id);
-            // Les articles du fournisseur, et ceux déjà sur la commande
-            DataTable Items                                 = DB.Select("SELECT [Id], COALESCE([Code] || ' - ', '') || COALESCE([Title], '') as [Title], [PurchasePrice] FROM [ITEM] WHERE [Id_File]=@p0 AND ([Id_Supplier]=@p1 OR [Id] IN (SELECT [Id_Item] FROM [ORDERSDETAIL] WHERE [Id_Order]=@p2)) ORDER BY [Code]", AppData.Id_File, Id_Supplier, Id);
+            DataTable Lines                                 = DB.Select("SELECT [ORDERSDETAIL].[Id], [ORDERSDETAIL].[Id_Item], COALESCE([ITEM].[Code] || ' - ', '') || COALESCE([ITEM].[Title], '') as [Title], [ORDERSDETAIL].[Quantity], [ORDERSDETAIL].[Delivered], [ORDERSDETAIL].[Price] FROM [ORDERSDETAIL] LEFT JOIN [ITEM] ON [ITEM].[Id] = [ORDERSDETAIL].[Id_Item] WHERE [ORDERSDETAIL].[Id_Order]=@p0 ORDER BY [ORDERSDETAIL].[Id]", Id);
 
             FieldsDlg Dlg                                   = new FieldsDlg(new[] { "Commande en préparation", "Commande en cours de livraison", "Commande livrée" }[(int)AState]);
             Dlg.Width                                       = 720;
@@ -119,11 +118,12 @@ namespace AppLib
             NumericUpDown ShippingCost                      = Dlg.AddNumber("ShippingCost", "Frais de port", Row == null ? null : Row["ShippingCost"], 2);
             TextBox Comment                                 = Dlg.AddText("Comment", "Commentaires", Row == null ? null : Row["Comment"], true);
 
-            DataGridView Grid                               = Dlg.Add("Lines", "Lignes", new DataGridView { Height = 220, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, ReadOnly = AState == TState.Delivered });
-            Grid.Columns.Add(new DataGridViewComboBoxColumn { Name = "Id_Item", DataPropertyName = "Id_Item", HeaderText = "Article", DataSource = Items, DisplayMember = "Title", ValueMember = "Id", Width = 260, ReadOnly = AState != TState.Prepare });
+            DataGridView Grid                               = Dlg.Add("Lines", "Lignes", new DataGridView { Height = 220, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false, BackgroundColor = System.Drawing.Color.White, ReadOnly = AState == TState.Delivered });
+            Grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Title", DataPropertyName = "Title", HeaderText = "Article", Width = 260, ReadOnly = true });
             Grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Quantity", DataPropertyName = "Quantity", HeaderText = "Quantité", Width = 80, ReadOnly = AState != TState.Prepare });
             Grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Price", DataPropertyName = "Price", HeaderText = "Prix unitaire", Width = 90, ReadOnly = AState != TState.Prepare });
             if (AState != TState.Prepare) Grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Delivered", DataPropertyName = "Delivered", HeaderText = "Livré", Width = 80, ReadOnly = AState != TState.Checked });
+            Grid.Columns["Price"].DefaultCellStyle.Format   = "N2";
             Grid.DataSource                                 = Lines;
             Grid.DataError                                  += (s, e) => MessageBox.Show("Valeur incorrecte.", Dlg.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
@@ -133,19 +133,8 @@ namespace AppLib
                 Button BtnAdd                               = new Button { Text = "Ajouter", Name = "BtnAddLine", AutoSize = true };
                 Button BtnDelete                            = new Button { Text = "Supprimer", Name = "BtnDeleteLine", AutoSize = true };
                 Bar.Controls.AddRange(new Control[] { BtnAdd, BtnDelete });
-                BtnAdd.Click                                += (s, e) =>
-                {
-                    if (Items.Rows.Count == 0) MessageBox.Show("Ce fournisseur n'a aucun article.", Dlg.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    else Lines.Rows.Add(null, Items.Rows[0]["Id"], 1, 0, Items.Rows[0]["PurchasePrice"]);
-                };
+                BtnAdd.Click                                += (s, e) => AddLine(Lines, Id_Supplier);
                 BtnDelete.Click                             += (s, e) => { if (Grid.CurrentRow != null) Grid.Rows.Remove(Grid.CurrentRow); };
-                // Un autre article reprend son prix d'achat
-                Grid.CellValueChanged                       += (s, e) =>
-                {
-                    if (e.RowIndex < 0 || Grid.Columns[e.ColumnIndex].Name != "Id_Item") return;
-                    foreach (DataRow Item in Items.Rows)
-                        if (Item["Id"].Equals(Grid.Rows[e.RowIndex].Cells["Id_Item"].Value)) Grid.Rows[e.RowIndex].Cells["Price"].Value = Item["PurchasePrice"];
-                };
             }
             if (AState == TState.Delivered)
             {
@@ -194,6 +183,25 @@ namespace AppLib
                 DB.Execute("UPDATE [ORDERS] SET [State]=@p0 WHERE [Id]=@p1 AND NOT EXISTS (SELECT 1 FROM [ORDERSDETAIL] WHERE [Id_Order]=@p1 AND [Delivered] < [Quantity])", (int)TState.Delivered, Id);
             }
             return true;
+        }
+
+        /// <summary>
+        /// Ajoute à ALines un article du fournisseur AId_Supplier, au prix d'achat
+        /// </summary>
+        static void AddLine(DataTable ALines, int AId_Supplier)
+        {
+            DataTable Items                                 = DB.Select("SELECT [Id], COALESCE([Code] || ' - ', '') || COALESCE([Title], '') as [Title], [PurchasePrice] FROM [ITEM] WHERE [Id_File]=@p0 AND [Id_Supplier]=@p1 ORDER BY [Code]", AppData.Id_File, AId_Supplier);
+            if (Items.Rows.Count == 0)
+            {
+                MessageBox.Show("Ce fournisseur n'a aucun article.", "Ajouter une ligne", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            FieldsDlg Dlg                                   = new FieldsDlg("Ajouter une ligne");
+            ComboBox Combo                                  = Dlg.AddCombo("Id_Item", "Article", Items, "Title", "Id", null);
+            NumericUpDown Quantity                          = Dlg.AddNumber("Quantity", "Quantité", 1);
+            if (Dlg.ShowDialog() != DialogResult.OK) return;
+            DataRow Item                                    = Items.Rows[Combo.SelectedIndex];
+            ALines.Rows.Add(null, Item["Id"], Item["Title"], Quantity.Value, 0, Item["PurchasePrice"]);
         }
 
         public static int GetOrderCount(TState AState)

@@ -56,7 +56,8 @@ namespace Stock.Tests
             Modal.Drive(() => Order.ListDlg(Order.TState.Prepare),
                 Click("Nouvelle commande", Click("Valider la commande", Close)),
                 Click("BtnOk"),
-                Click("BtnAddLine", f => Modal.Find<DataGridView>(f, "Lines").Rows[0].Cells["Quantity"].Value = 4, f => Modal.Find<TextBox>(f, "OrderNo").Text = "C1", Click("BtnOk")),
+                Click("BtnAddLine", f => Modal.Find<TextBox>(f, "OrderNo").Text = "C1", Click("BtnOk")),
+                f => { Modal.Find<NumericUpDown>(f, "Quantity").Value = 4; Click("BtnOk")(f); },
                 Yes);
             Assert.Equal(1, Order.GetOrderCount(Order.TState.Checked));
             Assert.Equal("CL-7", DB.Scalar("SELECT [CustomerNo] FROM [ORDERS] WHERE [OrderNo]='C1'"));
