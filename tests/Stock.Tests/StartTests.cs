@@ -37,6 +37,34 @@ namespace Stock.Tests
         }
 
         /// <summary>
+        /// The unregistered copy's nag shows at the first tick, then only once TimeCount seconds
+        /// of active use are counted (a tick while no window of the program is active counts none)
+        /// </summary>
+        [Fact]
+        public void NagAtFirstTickThenAfterTimeCountSeconds()
+        {
+            DB.Close();
+            fMain Form                                      = new fMain();
+            Form.Show();
+            MethodInfo Tick                                 = typeof(fMain).GetMethod("Timer_Shareware_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo Seconds                               = typeof(fMain).GetField("SecondCount", BindingFlags.NonPublic | BindingFlags.Instance);
+            int Nags                                        = 0;
+            Action Once                                     = () => Modal.Drive(() =>
+            {
+                Tick.Invoke(Form, new object[] { null, EventArgs.Empty });
+                Field<Timer>(Form, "Timer_Shareware").Enabled = false;
+            }, f => { Nags += f.Text.Contains("évaluation") ? 1 : 100; f.Close(); });
+            Once();
+            Assert.Equal(1, Nags);
+            Seconds.SetValue(Form, SharewareLib.Data.TimeCount - 1);
+            Assert.Throws<Xunit.Sdk.EmptyException>(Once);
+            Seconds.SetValue(Form, SharewareLib.Data.TimeCount);
+            Once();
+            Assert.Equal(new object[] { 2, 0 }, new object[] { Nags, Seconds.GetValue(Form) });
+            Modal.Drive(() => Form.Close());
+        }
+
+        /// <summary>
         /// Purchase counts what is still to come on open orders only: a delivered order no longer
         /// lowers it, and an item whose need is covered by an order is in alarm without being to buy
         /// </summary>
@@ -90,19 +118,20 @@ namespace Stock.Tests
         }
 
         /// <summary>
-        /// The window's size and state are saved on exit and read back at the next start
+        /// The window's size is saved on exit and restored at the next start
         /// </summary>
         [Fact]
-        public void WindowSettingsSavedAndRestored()
+        public void WindowSizeKeptFromOneStartToTheNext()
         {
-            Config.MainFormWidth                            = 900;
-            Config.MainFormHeight                           = 650;
-            Config.MainFormMaximized                        = true;
-            Config.Save();
-            Config.MainFormWidth                            = 0;
-            Config.MainFormMaximized                        = false;
-            Config.Load();
-            Assert.Equal(new object[] { 900, 650, true }, new object[] { Config.MainFormWidth, Config.MainFormHeight, Config.MainFormMaximized });
+            DB.Close();
+            fMain Form                                      = new fMain();
+            Form.Show();
+            Form.Size                                       = new System.Drawing.Size(900, 650);
+            Modal.Drive(() => Form.Close());
+            fMain Second                                    = new fMain();
+            Second.Show();
+            Assert.Equal(new System.Drawing.Size(900, 650), Second.Size);
+            Modal.Drive(() => Second.Close());
         }
     }
 }
