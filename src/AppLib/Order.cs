@@ -134,7 +134,7 @@ namespace AppLib
                 Button BtnDelete                            = new Button { Text = "Supprimer", Name = "BtnDeleteLine", AutoSize = true };
                 Bar.Controls.AddRange(new Control[] { BtnAdd, BtnDelete });
                 BtnAdd.Click                                += (s, e) => AddLine(Lines, Id_Supplier);
-                BtnDelete.Click                             += (s, e) => { if (Grid.CurrentRow != null) Grid.Rows.Remove(Grid.CurrentRow); };
+                BtnDelete.Click                             += (s, e) => { if (Grid.CurrentRow != null) ((DataRowView)Grid.CurrentRow.DataBoundItem).Row.Delete(); };
             }
             if (AState == TState.Delivered)
             {

@@ -35,7 +35,7 @@ namespace CommonForm
             FTable                                          = ATable;
             FColumn                                         = AColumn;
             Text                                            = ATitle;
-            Size                                            = new Size(400, 500);
+            Size                                            = new Size(520, 500);
             StartPosition                                   = FormStartPosition.CenterParent;
             MinimizeBox                                     = false;
             ShowInTaskbar                                   = false;

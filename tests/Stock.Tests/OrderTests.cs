@@ -66,6 +66,22 @@ namespace Stock.Tests
         }
 
         [Fact]
+        public void LineDeletedInPreparationIsGoneOnceSaved()
+        {
+            int Id_Supplier = AddSupplier("Acme");
+            int Id          = DB.Insert("INSERT INTO [ORDERS] ([Id_File], [Id_Supplier], [OrderNo], [State]) VALUES (1, @p0, 'C2', 0)", Id_Supplier);
+            foreach (int Quantity in new[] { 3, 5 })
+                DB.Execute("INSERT INTO [ORDERSDETAIL] ([Id_Order], [Id_Item], [Quantity], [Delivered], [Price]) VALUES (@p0, @p1, @p2, 0, 2.5)", Id, AddItem(Id_Supplier, 0, 0, 0), Quantity);
+            Modal.Drive(() => Order.EditDlg(ref Id, Order.TState.Prepare), f =>
+            {
+                DataGridView Lines = Modal.Find<DataGridView>(f, "Lines");
+                Lines.CurrentCell  = Lines.Rows[0].Cells["Quantity"];
+                Click("BtnDeleteLine", Click("BtnOk"))(f);
+            });
+            Assert.Equal(5L, Count("SELECT SUM([Quantity]) FROM [ORDERSDETAIL] WHERE [Id_Order]=@p0", Id));
+        }
+
+        [Fact]
         public void PartialThenCompleteDelivery()
         {
             int Id_Item  = AddItem(AddSupplier("Acme"), 1, 0, 0);
