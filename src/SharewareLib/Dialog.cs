@@ -128,7 +128,8 @@ namespace SharewareLib
                     foreach (string Line in ALines) { e.Graphics.DrawString(Line, Font, Brushes.Black, e.MarginBounds.Left, Y); Y += Font.GetHeight(e.Graphics) + 2; }
                 };
                 if (PrintDlg.ShowDialog() != DialogResult.OK) return false;
-                Doc.Print();
+                try { Doc.Print(); }
+                catch (InvalidPrinterException ex) { MessageBox.Show("Impression impossible :\r\n" + ex.Message, "Imprimer", MessageBoxButtons.OK, MessageBoxIcon.Error); return false; }
                 return true;
             }
         }
