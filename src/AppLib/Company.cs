@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using CommonForm;
 using DataBaseLib;
@@ -11,11 +12,11 @@ namespace AppLib
     /// </summary>
     public static class Company
     {
-        static readonly string[,] Fields =
+        static readonly string[][] Fields =
         {
-            { "CompanyName", "Raison sociale" }, { "Address", "Adresse" }, { "ZipCode", "Code postal" }, { "City", "Ville" },
-            { "Country", "Pays" }, { "Phone", "Téléphone" }, { "Fax", "Fax" }, { "Email", "E-mail" }, { "WebSite", "Site web" },
-            { "Comment", "Commentaires" },
+            new[] { "CompanyName", "Raison sociale" }, new[] { "Address", "Adresse" }, new[] { "ZipCode", "Code postal" }, new[] { "City", "Ville" },
+            new[] { "Country", "Pays" }, new[] { "Phone", "Téléphone" }, new[] { "Fax", "Fax" }, new[] { "Email", "E-mail" }, new[] { "WebSite", "Site web" },
+            new[] { "Comment", "Commentaires" },
         };
 
         /// <summary>
@@ -38,20 +39,9 @@ namespace AppLib
             DataRow Row                                     = Table.Rows.Count > 0 ? Table.Rows[0] : null;
             using (FieldsDlg Dlg = new FieldsDlg("Entreprise"))
             {
-                for (int i = 0; i < Fields.GetLength(0); i++) Dlg.AddText(Fields[i, 0], Fields[i, 1], Row == null ? "" : Row[Fields[i, 0]], Fields[i, 0] == "Comment");
+                foreach (string[] Field in Fields) Dlg.AddText(Field[0], Field[1], Row == null ? "" : Row[Field[0]], Field[0] == "Comment");
                 if (Dlg.ShowDialog() != DialogResult.OK) return;
-                object[] Values                             = new object[Fields.GetLength(0) + 2];
-                string Sets                                 = "";
-                for (int i = 0; i < Fields.GetLength(0); i++)
-                {
-                    Values[i]                               = Dlg.Fields.Controls[Fields[i, 0]].Text;
-                    Sets                                    += "[" + Fields[i, 0] + "]=@p" + i.ToString() + ", ";
-                }
-                Values[Values.Length - 2]                   = DateTime.Now;
-                Values[Values.Length - 1]                   = Row == null ? AppData.Id_File : Id;
-                int n                                       = Fields.GetLength(0);
-                if (Row != null) DB.Execute("UPDATE [COMPANY] SET " + Sets + "[Mod_Date]=@p" + n.ToString() + " WHERE [Id]=@p" + (n + 1).ToString(), Values);
-                else Id = DB.Insert("INSERT INTO [COMPANY] ([CompanyName], [Address], [ZipCode], [City], [Country], [Phone], [Fax], [Email], [WebSite], [Comment], [Add_Date], [Id_File]) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11)", Values);
+                Id                                          = DB.SaveRow("COMPANY", Fields.Select(Field => Field[0]).ToArray(), Fields.Select(Field => (object)Dlg.Fields.Controls[Field[0]].Text).ToArray(), Row == null ? -1 : Id);
             }
         }
     }

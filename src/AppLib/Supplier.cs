@@ -52,15 +52,7 @@ namespace AppLib
             };
             if (Dlg.ShowDialog() != DialogResult.OK) return;
 
-            // Les valeurs de la fiche dans l'ordre de FieldList, puis la date (@pN) et le fichier ou l'Id (@pN+1)
-            object[] Values                                 = FieldList.Select(Field => (object)Dlg.Fields.Controls[Field[0]].Text.Trim()).Concat(new object[] { DateTime.Now, AId < 0 ? AppData.Id_File : AId }).ToArray();
-            string[] Names                                  = FieldList.Select(Field => "[" + Field[0] + "]").ToArray();
-            string N                                        = "@p" + Names.Length.ToString();
-            string N1                                       = "@p" + (Names.Length + 1).ToString();
-            if (AId < 0)
-                DB.Insert("INSERT INTO [SUPPLIER] (" + string.Join(", ", Names) + ", [Add_Date], [Mod_Date], [Id_File]) VALUES (" + string.Join(", ", Names.Select((Name, i) => "@p" + i.ToString())) + ", " + N + ", " + N + ", " + N1 + ")", Values);
-            else
-                DB.Execute("UPDATE [SUPPLIER] SET " + string.Join(", ", Names.Select((Name, i) => Name + "=@p" + i.ToString())) + ", [Mod_Date]=" + N + " WHERE [Id]=" + N1, Values);
+            DB.SaveRow("SUPPLIER", FieldList.Select(Field => Field[0]).ToArray(), FieldList.Select(Field => (object)Dlg.Fields.Controls[Field[0]].Text.Trim()).ToArray(), AId);
         }
 
         /// <summary>

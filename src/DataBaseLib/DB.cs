@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Data.SQLite;
 
 namespace DataBaseLib
@@ -112,6 +113,24 @@ namespace DataBaseLib
         {
             Execute(ASql, AParams);
             return Convert.ToInt32(Scalar("SELECT last_insert_rowid()"));
+        }
+
+        /// <summary>
+        /// Enregistre les valeurs AValues des colonnes AColumns de ATable : une nouvelle ligne du
+        /// fichier courant quand AId est négatif, la ligne AId sinon ; renvoie l'Id de la ligne
+        /// </summary>
+        public static int SaveRow(string ATable, string[] AColumns, object[] AValues, int AId)
+        {
+            string[] Names                                  = AColumns.Select(Column => "[" + Column + "]").ToArray();
+            string Date                                     = "@p" + Names.Length.ToString();
+            string Key                                      = "@p" + (Names.Length + 1).ToString();
+            object[] Values                                 = AValues.Concat(new object[] { DateTime.Now, AId < 0 ? AppLib.AppData.Id_File : AId }).ToArray();
+            if (AId >= 0)
+            {
+                Execute("UPDATE [" + ATable + "] SET " + string.Join(", ", Names.Select((Name, i) => Name + "=@p" + i.ToString())) + ", [Mod_Date]=" + Date + " WHERE [Id]=" + Key, Values);
+                return AId;
+            }
+            return Insert("INSERT INTO [" + ATable + "] (" + string.Join(", ", Names) + ", [Add_Date], [Mod_Date], [Id_File]) VALUES (" + string.Join(", ", Names.Select((Name, i) => "@p" + i.ToString())) + ", " + Date + ", " + Date + ", " + Key + ")", Values);
         }
 
         /// <summary>
