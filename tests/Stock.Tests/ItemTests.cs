@@ -14,14 +14,6 @@ namespace Stock.Tests
             Modal.Find<Button>(AForm, AName).PerformClick();
         }
 
-        /// <summary>
-        /// Runs AAct after the driving timer's tick, so that the dialogs it opens are driven too
-        /// </summary>
-        static Action<Form> Later(Action<Form> AAct)
-        {
-            return f => f.BeginInvoke((Action)(() => AAct(f)));
-        }
-
         [Fact]
         public void AddThenEditItem()
         {
@@ -30,14 +22,14 @@ namespace Stock.Tests
             int Id = -1;
             bool Saved = false;
             Modal.Drive(() => Saved = Item.EditDlg(ref Id, "V-01"),
-                Later(f =>
+                f =>
                 {
                     Modal.Find<TextBox>(f, "Title").Text = "Vis";
                     Modal.Find<ComboBox>(f, "Id_Supplier").SelectedIndex = 1;
                     Modal.Find<NumericUpDown>(f, "StockMini").Value = 5;
                     Click(f, "CategoryBtn");
                     Click(f, "BtnOk");
-                }),
+                },
                 f => { Modal.Find<TreeView>(f, "Tree").SelectedNode = Modal.Find<TreeView>(f, "Tree").Nodes[0]; Click(f, "Choisir"); });
             Assert.True(Saved);
             Assert.Equal(1L, Count("SELECT COUNT(*) FROM [ITEM] WHERE [Id]=@p0 AND [Id_File]=1 AND [Code]='V-01' AND [Title]='Vis' AND [Category]='Visserie' AND [StockMini]=5 AND [Id_Supplier]=@p1 AND [Add_Date] IS NOT NULL", Id, Supplier));
@@ -57,13 +49,13 @@ namespace Stock.Tests
             int Id = -1;
             bool Saved = true;
             Modal.Drive(() => Saved = Item.EditDlg(ref Id, ""),
-                Later(f =>
+                f =>
                 {
                     Modal.Find<TextBox>(f, "Title").Text = "Vis";
                     Click(f, "BtnOk");
                     Assert.True(f.Visible);
                     Click(f, "BtnCancel");
-                }),
+                },
                 f => f.Close());
             Assert.False(Saved);
             Assert.Equal(0L, Count("SELECT COUNT(*) FROM [ITEM]"));
@@ -75,7 +67,7 @@ namespace Stock.Tests
             int Id = DB.Insert("INSERT INTO [ITEM] ([Id_File], [Code], [Title], [Stock], [StockMini], [StockMaxi], [StockAlarm], [PurchasePrice], [SalePrice]) VALUES (1, 'V-01', 'Vis', 10, 5, 20, 3, 2.5, 4)");
             Assert.Equal(0, Item.GetPurchaseItemCount());
             Modal.Drive(() => Item.ListDlg(TItemListFormState.Stock),
-                Later(f => { Click(f, "Sortie"); f.Close(); }),
+                f => { Click(f, "Sortie"); f.Close(); },
                 f => { Modal.Find<NumericUpDown>(f, "Quantity").Value = 8; Modal.Find<TextBox>(f, "Comment").Text = "chantier"; Click(f, "BtnOk"); });
             Assert.Equal(2L, Count("SELECT [Stock] FROM [ITEM] WHERE [Id]=@p0", Id));
             Assert.Equal(1L, Count("SELECT COUNT(*) FROM [MOVEMENT] WHERE [Id_File]=1 AND [Id_Item]=@p0 AND [Quantity]=-8 AND [Price]=4 AND [Comment]='chantier' AND [MoveDate] IS NOT NULL", Id));
@@ -83,7 +75,7 @@ namespace Stock.Tests
             Assert.Equal(1, Item.GetAlarmItemCount());
 
             Modal.Drive(() => Item.ListDlg(TItemListFormState.Stock),
-                Later(f => { Click(f, "Entrée"); f.Close(); }),
+                f => { Click(f, "Entrée"); f.Close(); },
                 f => { Modal.Find<NumericUpDown>(f, "Quantity").Value = 15; Click(f, "BtnOk"); });
             Assert.Equal(17L, Count("SELECT [Stock] FROM [ITEM] WHERE [Id]=@p0", Id));
             Assert.Equal(1L, Count("SELECT COUNT(*) FROM [MOVEMENT] WHERE [Id_Item]=@p0 AND [Quantity]=15 AND [Price]=2.5", Id));
@@ -95,7 +87,7 @@ namespace Stock.Tests
         {
             int Parent = DB.Insert("INSERT INTO [CATEGORY] ([Id_File], [Id_Parent], [Title]) VALUES (1, 0, 'Outils')");
             Modal.Drive(() => CategoryTreeMethode.ShowDialog(false, false),
-                Later(f => { Modal.Find<TreeView>(f, "Tree").SelectedNode = Modal.Find<TreeView>(f, "Tree").Nodes[0]; Click(f, "Ajouter"); f.Close(); }),
+                f => { Modal.Find<TreeView>(f, "Tree").SelectedNode = Modal.Find<TreeView>(f, "Tree").Nodes[0]; Click(f, "Ajouter"); f.Close(); },
                 f => { Modal.Find<TextBox>(f, "Title").Text = "Marteaux"; Click(f, "BtnOk"); });
             Assert.Equal(1L, Count("SELECT COUNT(*) FROM [CATEGORY] WHERE [Id_File]=1 AND [Id_Parent]=@p0 AND [Title]='Marteaux'", Parent));
         }
@@ -107,7 +99,7 @@ namespace Stock.Tests
             DB.Execute("INSERT INTO [LOCATION] ([Id_File], [Id_Parent], [Title]) VALUES (1, @p0, 'Étagère A')", Parent);
             DB.Execute("INSERT INTO [ITEM] ([Id_File], [Code], [Title], [Location]) VALUES (1, 'V-01', 'Vis', 'Atelier')");
             Modal.Drive(() => LocationTreeMethode.ShowDialog(false, false),
-                Later(f => { Modal.Find<TreeView>(f, "Tree").SelectedNode = Modal.Find<TreeView>(f, "Tree").Nodes[0]; Click(f, "Supprimer"); Click(f, "Renommer"); f.Close(); }),
+                f => { Modal.Find<TreeView>(f, "Tree").SelectedNode = Modal.Find<TreeView>(f, "Tree").Nodes[0]; Click(f, "Supprimer"); Click(f, "Renommer"); f.Close(); },
                 f => f.Close(),
                 f => { Modal.Find<TextBox>(f, "Title").Text = "Garage"; Click(f, "BtnOk"); });
             Assert.Equal(2L, Count("SELECT COUNT(*) FROM [LOCATION]"));
