@@ -166,6 +166,7 @@ namespace Stock
                 // and nothing is reloaded when it returns false.
                 if (Order.EditDlg(ref Id, Order.TState.Checked))
                 {
+                    RefreshAllData();
                     RefreshOrder(Id);
                 }
             }
@@ -297,10 +298,11 @@ namespace Stock
             {
                 int Id = DataBaseLib.DataGrid.GetSelectedRowId(Grid_PurchaseItem);
 
-                // Only this grid is reloaded after an edit, although an item change can also alter
-                // the alarm list and the order amounts.
+                // An item change can also alter the alarm list and the totals: all is reloaded, then
+                // the edited row is selected again.
                 if (Item.EditDlg(ref Id, ""))
                 {
+                    RefreshAllData();
                     RefreshPurchaseItem(Id);
                 }
             }
@@ -419,6 +421,7 @@ namespace Stock
 
                  if (Item.EditDlg(ref Id, ""))
                 {
+                    RefreshAllData();
                     RefreshAlarmItem(Id);
                 }
             }

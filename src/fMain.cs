@@ -579,6 +579,7 @@ namespace Stock
         void Menu_Parameters_Category_Click(object sender, EventArgs e)
         {
             CommonForm.CategoryTreeMethode.ShowDialog(false, false);
+            RefreshAllData();
         }
 
         /// <summary>
@@ -587,6 +588,7 @@ namespace Stock
         void Menu_Parameters_Location_Click(object sender, EventArgs e)
         {
             CommonForm.LocationTreeMethode.ShowDialog(false, false);
+            RefreshAllData();
         }
 
         /// <summary>
@@ -743,6 +745,7 @@ namespace Stock
             // and the dialog is disposed in every case.
             if (ImportDlg.FileName != string.Empty) if (ImportDlg.ShowDialog() == DialogResult.OK) { Import.Items.Start(ImportDlg.Data, ImportDlg.Link, ImportDlg.Separator); }
             ImportDlg.Dispose();
+            RefreshAllData();
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace CommonForm
@@ -37,6 +38,9 @@ namespace CommonForm
             Button BtnCancel                                = new Button { Text = "Annuler", Name = "BtnCancel", DialogResult = DialogResult.Cancel };
             Bar.Controls.Add(BtnCancel);
             Bar.Controls.Add(BtnOk);
+            // Mono's NumericUpDown can miss a first key typed over a value set in code: each number
+            // field takes the value its text shows before Check and the callers read it.
+            BtnOk.Click                                     += (s, e) => { foreach (NumericUpDown Num in Fields.Controls.OfType<NumericUpDown>()) { decimal Typed; if (decimal.TryParse(Num.Text, out Typed)) Num.Value = Math.Min(Num.Maximum, Math.Max(Num.Minimum, Typed)); } };
             BtnOk.Click                                     += (s, e) => { if (Check == null || Check()) DialogResult = DialogResult.OK; };
             AcceptButton                                    = BtnOk;
             CancelButton                                    = BtnCancel;

@@ -41,6 +41,8 @@ namespace CommonForm
             ShowInTaskbar                                   = false;
             FlowLayoutPanel Bar                             = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
             Controls.Add(Tree);
+            // A click on the empty area under the nodes clears the selection, so that Ajouter adds a root.
+            Tree.MouseDown                                  += (s, e) => { if (Tree.GetNodeAt(e.Location) == null) Tree.SelectedNode = null; };
             Controls.Add(Bar);
             AddButton(Bar, "Fermer", Close);
             if (ASelect) AddButton(Bar, "Choisir", ChooseNode);

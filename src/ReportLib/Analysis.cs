@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using System.Net;
-using System.Text;
 using System.Windows.Forms;
 using AppLib;
 using DataBaseLib;
@@ -11,7 +9,7 @@ using DataBaseLib;
 namespace ReportLib
 {
     /// <summary>
-    /// Synthèses présentées en HTML
+    /// Synthèses présentées dans une grille
     /// </summary>
     public static class Analysis
     {
@@ -31,7 +29,8 @@ namespace ReportLib
         }
 
         /// <summary>
-        /// Fenêtre de synthèse : choix, période ou nombre de jours en haut, page HTML dessous
+        /// Fenêtre de synthèse : choix, période ou nombre de jours en haut, ligne d'information et
+        /// grille dessous, la ligne de total en dernier
         /// </summary>
         public class HtmlDlg : Form
         {
@@ -41,12 +40,9 @@ namespace ReportLib
             readonly NumericUpDown Num_Days             = new NumericUpDown { Name = "Num_Days", Minimum = 1, Maximum = 10000, Value = 90, Width = 70 };
             readonly FlowLayoutPanel Panel_Period       = new FlowLayoutPanel { AutoSize = true, WrapContents = false };
             readonly FlowLayoutPanel Panel_Days         = new FlowLayoutPanel { AutoSize = true, WrapContents = false };
-            readonly WebBrowser Browser                 = new WebBrowser { Dock = DockStyle.Fill };
-
-            /// <summary>
-            /// Page affichée
-            /// </summary>
-            public string Html { get; private set; }
+            readonly Label Lab_Info                     = new Label { Name = "Lab_Info", Dock = DockStyle.Top, Height = 24, Padding = new Padding(6, 6, 0, 0) };
+            readonly DataGridView Grid                  = new DataGridView { Name = "Grid", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false,
+                                                                             SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells, BackgroundColor = Color.White };
 
             public HtmlDlg(TAnalysis AAnalysis)
             {
@@ -60,7 +56,8 @@ namespace ReportLib
                 Panel_Period.Controls.AddRange(new Control[] { Caption("Du"), Date_From, Caption("au"), Date_To });
                 Panel_Days.Controls.AddRange(new Control[] { Caption("Sans mouvement depuis (jours)"), Num_Days });
                 Bar.Controls.AddRange(new Control[] { Combo_Analysis, Panel_Period, Panel_Days });
-                Controls.Add(Browser);
+                Controls.Add(Grid);
+                Controls.Add(Lab_Info);
                 Controls.Add(Bar);
                 Render();
                 Combo_Analysis.SelectedIndexChanged     += (s, e) => Render();
@@ -83,15 +80,22 @@ namespace ReportLib
                 Text                                    = "Synthèses - " + Titles[Combo_Analysis.SelectedIndex];
                 Panel_Period.Visible                    = Current == TAnalysis.Movement;
                 Panel_Days.Visible                      = Current == TAnalysis.Dormant;
-                Html                                    = GetHtml(Current, Date_From.Value.Date, Date_To.Value.Date, (int)Num_Days.Value);
-                Browser.DocumentText                    = Html;
+                DataTable Table                         = GetTable(Current, Date_From.Value.Date, Date_To.Value.Date, (int)Num_Days.Value);
+                Lab_Info.Text                           = Table.TableName;
+                Grid.Rows.Clear();
+                Grid.Columns.Clear();
+                foreach (DataColumn Column in Table.Columns) Grid.Columns[Grid.Columns.Add(Column.ColumnName, Column.ColumnName)].SortMode = DataGridViewColumnSortMode.NotSortable;
+                foreach (DataRow Row in Table.Rows) Grid.Rows.Add(Row.ItemArray);
+                for (int i = 2; i < Grid.Columns.Count; i++) Grid.Columns[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                Grid.Rows[Grid.Rows.Count - 1].DefaultCellStyle.Font = new Font(Grid.Font, FontStyle.Bold);
+                Grid.AutoResizeColumns();
             }
         }
 
         /// <summary>
-        /// Page HTML d'une synthèse ; AFrom et ATo bornent le journal, ADays fixe le stock dormant
+        /// Table d'une synthèse ; AFrom et ATo bornent le journal, ADays fixe le stock dormant
         /// </summary>
-        static string GetHtml(TAnalysis AAnalysis, DateTime AFrom, DateTime ATo, int ADays)
+        static DataTable GetTable(TAnalysis AAnalysis, DateTime AFrom, DateTime ATo, int ADays)
         {
             string Money                                = CommonLib.Culture.Format.CurrencyString();
             List<string[]> Rows                         = new List<string[]>();
@@ -108,7 +112,7 @@ namespace ReportLib
                         Total                           += Value;
                         Rows.Add(new[] { Row["Code"].ToString(), Row["Title"].ToString(), Row["Stock"].ToString(), Convert.ToDouble(Row["PurchasePrice"]).ToString(Money), Value.ToString(Money) });
                     }
-                    return Page(Titles[0], "Stock × prix d'achat, au " + DateTime.Today.ToShortDateString(), new[] { "Code", "Désignation", "Stock", "Prix d'achat", "Valeur" }, Rows,
+                    return Table("Stock × prix d'achat, au " + DateTime.Today.ToShortDateString(), new[] { "Code", "Désignation", "Stock", "Prix d'achat", "Valeur" }, Rows,
                                 new[] { "Total", "", Stock.ToString(), "", Total.ToString(Money) });
                 }
                 case TAnalysis.Movement:
@@ -122,7 +126,7 @@ namespace ReportLib
                         Out                             += Math.Max(-Quantity, 0);
                         Rows.Add(new[] { Row["Code"].ToString(), Row["Title"].ToString(), Convert.ToDateTime(Row["MoveDate"]).ToShortDateString(), Quantity > 0 ? Quantity.ToString() : "", Quantity < 0 ? (-Quantity).ToString() : "" });
                     }
-                    return Page(Titles[1], "Du " + AFrom.ToShortDateString() + " au " + ATo.ToShortDateString(), new[] { "Code", "Désignation", "Date", "Entrées", "Sorties" }, Rows,
+                    return Table("Du " + AFrom.ToShortDateString() + " au " + ATo.ToShortDateString(), new[] { "Code", "Désignation", "Date", "Entrées", "Sorties" }, Rows,
                                 new[] { "Total", "", "", In.ToString(), Out.ToString() });
                 }
                 case TAnalysis.Margin:
@@ -139,7 +143,7 @@ namespace ReportLib
                         Rows.Add(new[] { Row["Code"].ToString(), Row["Title"].ToString(), ItemPurchase.ToString(Money), ItemSale.ToString(Money), (ItemSale - ItemPurchase).ToString(Money), Rate(ItemPurchase, ItemSale) });
                     }
                     int Count                           = Math.Max(Items.Rows.Count, 1);
-                    return Page(Titles[2], "Marge = prix de vente - prix d'achat ; taux = marge / prix d'achat", new[] { "Code", "Désignation", "Prix d'achat", "Prix de vente", "Marge", "Taux" }, Rows,
+                    return Table("Marge = prix de vente - prix d'achat ; taux = marge / prix d'achat", new[] { "Code", "Désignation", "Prix d'achat", "Prix de vente", "Marge", "Taux" }, Rows,
                                 new[] { "Moyenne", "", (Purchase / Count).ToString(Money), (Sale / Count).ToString(Money), ((Sale - Purchase) / Count).ToString(Money), Rate(Purchase, Sale) });
                 }
                 default:
@@ -154,7 +158,7 @@ namespace ReportLib
                         Rows.Add(new[] { Row["Code"].ToString(), Row["Title"].ToString(), Never ? "jamais" : Convert.ToDateTime(Row["LastDate"]).ToShortDateString(),
                                          Never ? "" : (DateTime.Today - Convert.ToDateTime(Row["LastDate"]).Date).Days.ToString(), Row["Stock"].ToString(), Value.ToString(Money) });
                     }
-                    return Page(Titles[3], "Articles sans mouvement depuis " + ADays.ToString() + " jours", new[] { "Code", "Désignation", "Dernier mouvement", "Jours", "Stock", "Valeur" }, Rows,
+                    return Table("Articles sans mouvement depuis " + ADays.ToString() + " jours", new[] { "Code", "Désignation", "Dernier mouvement", "Jours", "Stock", "Valeur" }, Rows,
                                 new[] { "Total", Items.Rows.Count.ToString() + " article(s)", "", "", "", Total.ToString(Money) });
                 }
             }
@@ -169,17 +173,15 @@ namespace ReportLib
         }
 
         /// <summary>
-        /// Page : titre, ligne d'information, tableau et ligne de total
+        /// Table : la ligne d'information pour nom, une colonne par en-tête, les lignes puis la ligne de total
         /// </summary>
-        static string Page(string ATitle, string AInfo, string[] AHeaders, List<string[]> ARows, string[] ATotal)
+        static DataTable Table(string AInfo, string[] AHeaders, List<string[]> ARows, string[] ATotal)
         {
-            StringBuilder Html                          = new StringBuilder("<html><head><meta charset=\"utf-8\"><style>body{font-family:Arial;font-size:10pt} table{border-collapse:collapse}"
-                                                        + " th,td{border:1px solid #bbb;padding:2px 6px} th{background:#dde} td+td+td{text-align:right} tr.total{font-weight:bold;background:#eee}</style></head><body>");
-            Html.Append("<h2>" + WebUtility.HtmlEncode(ATitle) + "</h2><p>" + WebUtility.HtmlEncode(AInfo) + "</p><table>");
-            Html.Append("<tr><th>" + string.Join("</th><th>", Array.ConvertAll(AHeaders, WebUtility.HtmlEncode)) + "</th></tr>");
-            foreach (string[] Row in ARows) Html.Append("<tr><td>" + string.Join("</td><td>", Array.ConvertAll(Row, WebUtility.HtmlEncode)) + "</td></tr>");
-            Html.Append("<tr class=\"total\"><td>" + string.Join("</td><td>", Array.ConvertAll(ATotal, WebUtility.HtmlEncode)) + "</td></tr>");
-            return Html.Append("</table></body></html>").ToString();
+            DataTable Result                            = new DataTable(AInfo);
+            foreach (string Header in AHeaders) Result.Columns.Add(Header);
+            foreach (string[] Row in ARows) Result.Rows.Add(Row);
+            Result.Rows.Add(ATotal);
+            return Result;
         }
     }
 }

@@ -1,6 +1,6 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
-using System.Net;
 using System.Windows.Forms;
 using ChartCtrl;
 using DataBaseLib;
@@ -25,15 +25,18 @@ namespace Stock.Tests
             DB.Execute("INSERT INTO [MOVEMENT] ([Id_File], [Id_Item], [MoveDate], [Quantity]) VALUES (@p0, @p1, @p2, @p3)", AFile, AItem, DateTime.Now.AddDays(-ADaysAgo), AQuantity);
         }
 
-        static string TotalRow(params string[] ACells)
+        /// <summary>
+        /// The rows the analysis window shows, the total line last
+        /// </summary>
+        static List<string[]> Shown(Analysis.TAnalysis AAnalysis, Action<Form> AChange = null)
         {
-            return "<tr class=\"total\"><td>" + string.Join("</td><td>", ACells.Select(WebUtility.HtmlEncode)) + "</td></tr>";
-        }
-
-        static string Html(Analysis.TAnalysis AAnalysis, Action<Form> AChange = null)
-        {
-            string Result = null;
-            Modal.Drive(() => Analysis.HtmlViewerDlg(AAnalysis), F => { AChange?.Invoke(F); Result = ((Analysis.HtmlDlg)F).Html; F.Close(); });
+            List<string[]> Result = null;
+            Modal.Drive(() => Analysis.HtmlViewerDlg(AAnalysis), F =>
+            {
+                AChange?.Invoke(F);
+                Result = Modal.Find<DataGridView>(F, "Grid").Rows.Cast<DataGridViewRow>().Select(R => R.Cells.Cast<DataGridViewCell>().Select(C => Convert.ToString(C.Value)).ToArray()).ToList();
+                F.Close();
+            });
             return Result;
         }
 
@@ -49,7 +52,9 @@ namespace Stock.Tests
         {
             AddItem("A", 3, 0, 0, 0, 10.5, 20);
             AddItem("B", 2, 0, 0, 0, 4, 5);
-            Assert.Contains(TotalRow("Total", "", "5", "", 39.5.ToString("C2")), Html(Analysis.TAnalysis.InventoryPricing));
+            List<string[]> Rows = Shown(Analysis.TAnalysis.InventoryPricing);
+            Assert.Equal(new[] { "A", "A", "3", 10.5.ToString("C2"), 31.5.ToString("C2") }, Rows[0]);
+            Assert.Equal(new[] { "Total", "", "5", "", 39.5.ToString("C2") }, Rows.Last());
         }
 
         [Fact]
@@ -61,9 +66,10 @@ namespace Stock.Tests
             AddMove(Id, 10, 1);
             AddMove(Id, 40, 7);
             AddMove(Id, 0, 100, 2);
-            Assert.Contains(TotalRow("Total", "", "", "6", "2"), Html(Analysis.TAnalysis.Movement));
-            string Wide = Html(Analysis.TAnalysis.Movement, F => Modal.Find<DateTimePicker>(F, "Date_From").Value = DateTime.Today.AddDays(-50));
-            Assert.Contains(TotalRow("Total", "", "", "13", "2"), Wide);
+            Assert.Equal(new[] { "Total", "", "", "6", "2" }, Shown(Analysis.TAnalysis.Movement).Last());
+            List<string[]> Wide = Shown(Analysis.TAnalysis.Movement, F => Modal.Find<DateTimePicker>(F, "Date_From").Value = DateTime.Today.AddDays(-50));
+            Assert.Equal(5, Wide.Count);
+            Assert.Equal(new[] { "Total", "", "", "13", "2" }, Wide.Last());
         }
 
         [Fact]
@@ -71,10 +77,10 @@ namespace Stock.Tests
         {
             AddItem("A", 0, 0, 0, 0, 10, 15);
             AddItem("B", 0, 0, 0, 0, 0, 5);
-            string Page = Html(Analysis.TAnalysis.Margin);
-            Assert.Contains(WebUtility.HtmlEncode(5.0.ToString("C2")) + "</td><td>" + WebUtility.HtmlEncode(50.0.ToString("N1") + " %") + "</td></tr>", Page);
-            Assert.Contains("<td>-</td></tr>", Page);
-            Assert.Contains(TotalRow("Moyenne", "", 5.0.ToString("C2"), 10.0.ToString("C2"), 5.0.ToString("C2"), 100.0.ToString("N1") + " %"), Page);
+            List<string[]> Rows = Shown(Analysis.TAnalysis.Margin);
+            Assert.Equal(new[] { "A", "A", 10.0.ToString("C2"), 15.0.ToString("C2"), 5.0.ToString("C2"), 50.0.ToString("N1") + " %" }, Rows[0]);
+            Assert.Equal("-", Rows[1][5]);
+            Assert.Equal(new[] { "Moyenne", "", 5.0.ToString("C2"), 10.0.ToString("C2"), 5.0.ToString("C2"), 100.0.ToString("N1") + " %" }, Rows[2]);
         }
 
         [Fact]
@@ -82,21 +88,21 @@ namespace Stock.Tests
         {
             AddMove(AddItem("OLD", 4, 0, 0, 0, 2.5, 0), 100, 1);
             AddMove(AddItem("NEW", 9, 0, 0, 0, 1, 0), 10, 1);
-            string Page = Html(Analysis.TAnalysis.Dormant);
-            Assert.Contains("<td>OLD</td>", Page);
-            Assert.DoesNotContain("<td>NEW</td>", Page);
-            Assert.Contains(TotalRow("Total", "1 article(s)", "", "", "", 10.0.ToString("C2")), Page);
-            Page = Html(Analysis.TAnalysis.Dormant, F => Modal.Find<NumericUpDown>(F, "Num_Days").Value = 365);
-            Assert.Contains(TotalRow("Total", "0 article(s)", "", "", "", 0.0.ToString("C2")), Page);
+            List<string[]> Rows = Shown(Analysis.TAnalysis.Dormant);
+            Assert.Equal(new[] { "OLD", "Total" }, Rows.Select(R => R[0]));
+            Assert.Equal(new[] { "Total", "1 article(s)", "", "", "", 10.0.ToString("C2") }, Rows.Last());
+            Rows = Shown(Analysis.TAnalysis.Dormant, F => Modal.Find<NumericUpDown>(F, "Num_Days").Value = 365);
+            Assert.Equal(new[] { "Total", "0 article(s)", "", "", "", 0.0.ToString("C2") }, Rows.Single());
         }
 
         [Fact]
         public void AnalysisButtonLetsTheUserChoose()
         {
             AddItem("A", 1, 0, 0, 0, 10, 12);
-            string Page = Html(Analysis.TAnalysis.Choice, F => Modal.Find<ComboBox>(F, "Combo_Analysis").SelectedIndex = 2);
-            Assert.Contains("Marges d&#39;exploitation", Page);
-            Assert.Contains(20.0.ToString("N1") + " %", Page);
+            string Title = null;
+            List<string[]> Rows = Shown(Analysis.TAnalysis.Choice, F => { Modal.Find<ComboBox>(F, "Combo_Analysis").SelectedIndex = 2; Title = F.Text; });
+            Assert.Equal("Synthèses - Marges d'exploitation", Title);
+            Assert.Equal(20.0.ToString("N1") + " %", Rows[0][5]);
         }
 
         [Fact]

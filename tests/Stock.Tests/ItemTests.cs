@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AppLib;
 using CommonForm;
@@ -82,14 +84,48 @@ namespace Stock.Tests
             Assert.Equal(0, Item.GetAlarmItemCount());
         }
 
+        /// <summary>
+        /// A click on the empty area under the nodes clears the selection: Ajouter then adds a root;
+        /// with a node selected, it adds a child of that node
+        /// </summary>
         [Fact]
-        public void CategoryAddedUnderAnother()
+        public void CategoryAddedAtTopLevelAndUnderAnother()
         {
             int Parent = DB.Insert("INSERT INTO [CATEGORY] ([Id_File], [Id_Parent], [Title]) VALUES (1, 0, 'Outils')");
             Modal.Drive(() => CategoryTreeMethode.ShowDialog(false, false),
-                f => { Modal.Find<TreeView>(f, "Tree").SelectedNode = Modal.Find<TreeView>(f, "Tree").Nodes[0]; Click(f, "Ajouter"); f.Close(); },
+                f =>
+                {
+                    TreeView Tree = Modal.Find<TreeView>(f, "Tree");
+                    Tree.SelectedNode = Tree.Nodes[0];
+                    typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, Tree.ClientSize.Height - 5, 0) });
+                    Click(f, "Ajouter");
+                    Tree.SelectedNode = Tree.Nodes.Cast<TreeNode>().First(N => N.Text == "Outils");
+                    Click(f, "Ajouter");
+                    f.Close();
+                },
+                f => { Modal.Find<TextBox>(f, "Title").Text = "Jardinage"; Click(f, "BtnOk"); },
                 f => { Modal.Find<TextBox>(f, "Title").Text = "Marteaux"; Click(f, "BtnOk"); });
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM [CATEGORY] WHERE [Id_File]=1 AND [Id_Parent]=0 AND [Title]='Jardinage'"));
             Assert.Equal(1L, Count("SELECT COUNT(*) FROM [CATEGORY] WHERE [Id_File]=1 AND [Id_Parent]=@p0 AND [Title]='Marteaux'", Parent));
+        }
+
+        /// <summary>
+        /// A digit typed over the value a number field was given is the value saved
+        /// </summary>
+        [Fact]
+        public void NumberTypedOverTheGivenValueIsSaved()
+        {
+            int Id = -1;
+            Modal.Drive(() => Item.EditDlg(ref Id, "NUM-01"),
+                f =>
+                {
+                    Modal.Find<TextBox>(f, "Title").Text = "Test nombres";
+                    TextBox Typed = Modal.Find<NumericUpDown>(f, "Stock").Controls.OfType<TextBox>().First();
+                    Typed.SelectAll();
+                    Typed.SelectedText = "5";
+                    Click(f, "BtnOk");
+                });
+            Assert.Equal(5L, Count("SELECT [Stock] FROM [ITEM] WHERE [Id]=@p0", Id));
         }
 
         [Fact]

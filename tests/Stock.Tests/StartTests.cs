@@ -14,16 +14,37 @@ namespace Stock.Tests
             return (T)typeof(fMain).GetField(AName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AForm);
         }
 
+        static void Call(fMain AForm, string AMethod, params object[] AArgs)
+        {
+            typeof(fMain).GetMethod(AMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(AForm, AArgs);
+        }
+
+        /// <summary>
+        /// Starts the main window as the program does: Load, then Timer_Start's tick, whose dialogs
+        /// are handed to AActs. The shareware timer it starts is stopped, so that its nag comes only
+        /// where a test ticks it.
+        /// </summary>
+        static fMain Start(params Action<Form>[] AActs)
+        {
+            DB.Close();
+            fMain Form                                      = new fMain();
+            Form.Show();
+            Modal.Drive(() => Call(Form, "Timer_Start_Tick", null, EventArgs.Empty), AActs);
+            Field<Timer>(Form, "Timer_Shareware").Enabled   = false;
+            return Form;
+        }
+
         /// <summary>
         /// The first start on an empty data folder creates the demo database and the three grids,
-        /// totals and pie show its rows
+        /// totals and pie show its rows; the data location message shows
         /// </summary>
         [Fact]
         public void FirstStartShowsTheDemoData()
         {
-            DB.Close();
-            fMain Form = new fMain();
-            Form.Show();
+            string Message                                  = null;
+            fMain Form                                      = Start(f => { Message = f.Text; f.Close(); });
+            Assert.Equal(CommonLib.SoftwareDesc.SoftName, Message);
+            Assert.True(RegistryLib.Source.ReadBool("", "DataBaseLocationInfo", false));
             Assert.StartsWith(Dir, DB.FileName);
             Assert.True(Data.IsDemoDataBase());
             Assert.Equal(1, Field<DataGridView>(Form, "Grid_Order").Rows.Count);
@@ -37,15 +58,36 @@ namespace Stock.Tests
         }
 
         /// <summary>
+        /// An item edited from the alarm grid, no longer to buy: the whole window (the other grid, the
+        /// totals, the pie) shows the database again, and the edited row stays selected
+        /// </summary>
+        [Fact]
+        public void EditFromAGridRefreshesTheWholeWindow()
+        {
+            fMain Form                                      = Start(f => f.Close());
+            DataGridView Grid                               = Field<DataGridView>(Form, "Grid_AlarmItem");
+            Grid.CurrentCell                                = Grid.Rows[1].Cells["Code"];
+            int Id                                          = Convert.ToInt32(Grid.Rows[1].Cells["Id"].Value);
+            Modal.Drive(() => Call(Form, "Grid_AlarmItem_CellDoubleClick", Grid, new DataGridViewCellEventArgs(0, 1)), f =>
+            {
+                Modal.Find<NumericUpDown>(f, "StockMini").Value = 0;
+                Modal.Find<Button>(f, "BtnOk").PerformClick();
+            });
+            Assert.Equal(2, Field<DataGridView>(Form, "Grid_PurchaseItem").Rows.Count);
+            Assert.StartsWith("Total : 2 - ", Field<Control>(Form, "Lab_PurchaseItemCalc").Text);
+            Assert.Equal(new double[] { 3, 2, 3 }, Field<ChartCtrl.PieChartControl>(Form, "pieChartControl_ItemsState").PieData.ConvertAll(v => v.Value).ToArray());
+            Assert.Equal(Id, DataBaseLib.DataGrid.GetSelectedRowId(Grid));
+            Modal.Drive(() => Form.Close());
+        }
+
+        /// <summary>
         /// The unregistered copy's nag shows at the first tick, then only once TimeCount seconds
         /// of active use are counted (a tick while no window of the program is active counts none)
         /// </summary>
         [Fact]
         public void NagAtFirstTickThenAfterTimeCountSeconds()
         {
-            DB.Close();
-            fMain Form                                      = new fMain();
-            Form.Show();
+            fMain Form                                      = Start(f => f.Close());
             MethodInfo Tick                                 = typeof(fMain).GetMethod("Timer_Shareware_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
             FieldInfo Seconds                               = typeof(fMain).GetField("SecondCount", BindingFlags.NonPublic | BindingFlags.Instance);
             int Nags                                        = 0;
@@ -123,13 +165,10 @@ namespace Stock.Tests
         [Fact]
         public void WindowSizeKeptFromOneStartToTheNext()
         {
-            DB.Close();
-            fMain Form                                      = new fMain();
-            Form.Show();
+            fMain Form                                      = Start(f => f.Close());
             Form.Size                                       = new System.Drawing.Size(900, 650);
             Modal.Drive(() => Form.Close());
-            fMain Second                                    = new fMain();
-            Second.Show();
+            fMain Second                                    = Start();
             Assert.Equal(new System.Drawing.Size(900, 650), Second.Size);
             Modal.Drive(() => Second.Close());
         }

@@ -12,7 +12,8 @@ namespace Stock.Tests
 {
     /// <summary>
     /// Each test works on a new, empty data folder with the schema created; settings go to the
-    /// XML file, removed first.
+    /// XML file, removed first, and the program's registry key is removed too (the main window
+    /// switches to the registry), so that each test begins as a first use.
     /// </summary>
     public abstract class TestData : IDisposable
     {
@@ -25,6 +26,7 @@ namespace Stock.Tests
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Dir);
             RegistryLib.Source.Type = RegistryLib.ConfigType.XmlFile;
             System.IO.File.Delete(CommonLib.Path.Software() + CommonLib.SoftwareDesc.SoftName + ".xml");
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree("Software\\" + CommonLib.SoftwareDesc.SoftName, false);
             AppData.DataLocationDir = CommonLib.Path.DataLocationDir.Root;
             AppData.DataDirectory = Dir;
             AppData.Id_File = 1;
