@@ -88,12 +88,11 @@ namespace Stock.Tests
         public void NagAtFirstTickThenAfterTimeCountSeconds()
         {
             fMain Form                                      = Start(f => f.Close());
-            MethodInfo Tick                                 = typeof(fMain).GetMethod("Timer_Shareware_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
             FieldInfo Seconds                               = typeof(fMain).GetField("SecondCount", BindingFlags.NonPublic | BindingFlags.Instance);
             int Nags                                        = 0;
             Action Once                                     = () => Modal.Drive(() =>
             {
-                Tick.Invoke(Form, new object[] { null, EventArgs.Empty });
+                Call(Form, "Timer_Shareware_Tick", null, EventArgs.Empty);
                 Field<Timer>(Form, "Timer_Shareware").Enabled = false;
             }, f => { Nags += f.Text.Contains("évaluation") ? 1 : 100; f.Close(); });
             Once();
