@@ -55,9 +55,11 @@ namespace Stock
             catch (System.Exception ex)
             {
                 MessageBox.Show("LE LOGICIEL A RENCONTRE UNE ERREUR DANS LA BASE DE DONNEES.\r\n\r\nINSTALLEZ LA DERNIERE MISE A JOUR QUE VOUS POURREZ TELECHARGER SUR LE SITE :\r\n\r\nwww.editeur-logiciel.example");
+                Environment.Exit(1);
             }
 
-            // The order query is opened whether or not the block above threw.
+            // The order query is opened only when the block above ran through: after its error
+            // message the program ends.
             Query_Order.Open();
 
             Grid_Order.DataSource = Query_Order.DataSet.Tables[0];
@@ -186,7 +188,7 @@ namespace Stock
                 e.CellStyle.SelectionBackColor = Color.White;
                 e.CellStyle.BackColor = Color.White;
 
-                e.Graphics.FillRectangle(new SolidBrush(Color.White), e.CellBounds);
+                e.Graphics.FillRectangle(Brushes.White, e.CellBounds);
 
                  if (e.Value != null)
                     e.Graphics.DrawImage(ImgList_State.Images[Convert.ToInt32(e.Value)], e.CellBounds.Left, e.CellBounds.Top);

@@ -3155,9 +3155,8 @@ namespace Stock
         /// </param>
         public void UpdateVersionBtnCtrl_AfterCheck(bool IsNewVersion)
         {
-            // The separator and the update item are shown the opposite way round. The separator
-            // shows only while the update item is hidden.
-            Menu_Help_Update_Separator.Visible = !IsNewVersion;
+            // The separator below the update item shows with it, so About keeps one separator above.
+            Menu_Help_Update_Separator.Visible = IsNewVersion;
             Menu_Help_Update.Visible = IsNewVersion;
         }
         //-------------
