@@ -1,5 +1,5 @@
 namespace GfxLib
 {
-    /// <summary>Alignement horizontal d'un texte (l'orthographe "Aligment" est celle d'origine).</summary>
+    /// <summary>Alignement horizontal d'un texte.</summary>
     public enum TTextAligment { Left, Center, Right }
 }

@@ -10,7 +10,7 @@ using Xunit;
 namespace Stock.Tests
 {
     /// <summary>
-    /// Synthèses (J14) et graphiques (J15), ouverts comme le menu les ouvre
+    /// Synthèses et graphiques, ouverts comme le menu les ouvre
     /// </summary>
     public class AnalysisTests : TestData
     {
