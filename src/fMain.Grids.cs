@@ -502,12 +502,12 @@ namespace Stock
         /// </summary>
         private void Btn_Analysis_Click(object sender, EventArgs e)
         {
-            int Exercice = 0;
+            int AnalysisKind = 0;
 
              if (sender is ToolStripMenuItem)
-                Exercice = Convert.ToInt32(((ToolStripMenuItem)sender).Tag);
+                AnalysisKind = Convert.ToInt32(((ToolStripMenuItem)sender).Tag);
 
-            Analysis.HtmlViewerDlg((Analysis.TAnalysis)Exercice);
+            Analysis.HtmlViewerDlg((Analysis.TAnalysis)AnalysisKind);
         }
         #endregion
 
@@ -518,11 +518,11 @@ namespace Stock
         /// </summary>
         private void Btn_Chart_Click(object sender, EventArgs e)
         {
-            int A = 0; 
+            int ChartKind = 0; 
              if (sender is ToolStripMenuItem)
-                A = Convert.ToInt32(((ToolStripMenuItem)sender).Tag);
+                ChartKind = Convert.ToInt32(((ToolStripMenuItem)sender).Tag);
 
-            Chart.ChartViewerDlg((Chart.TChart)A); 
+            Chart.ChartViewerDlg((Chart.TChart)ChartKind); 
         }
         #endregion
 
