@@ -75,14 +75,14 @@ namespace CommonForm
         void FillColumns()
         {
             Columns.Controls.Clear();
-            string[] First                                  = Strings.SplitFields(Lines.Length > 0 ? Lines[0] : "", Separators[SeparatorBox.SelectedIndex]);
-            for (int i = 0; i < First.Length; i++)
+            string[] FirstFields                            = Strings.SplitFields(Lines.Length > 0 ? Lines[0] : "", Separators[SeparatorBox.SelectedIndex]);
+            for (int i = 0; i < FirstFields.Length; i++)
             {
                 ComboBox Combo                              = new ComboBox { Name = "Column" + i.ToString(), DropDownStyle = ComboBoxStyle.DropDownList, Left = 250, Top = i * 27, Width = 250 };
                 Combo.Items.Add("(aucun)");
                 Combo.Items.AddRange(FieldsList.Lines.ToArray());
-                Combo.SelectedIndex                         = Header.Checked ? FieldsList.Lines.FindIndex(F => Same(F, First[i])) + 1 : 0;
-                Columns.Controls.Add(new Label { Text = "Colonne " + (i + 1).ToString() + " : " + First[i], AutoEllipsis = true, Left = 0, Top = i * 27 + 4, Width = 245 });
+                Combo.SelectedIndex                         = Header.Checked ? FieldsList.Lines.FindIndex(F => Same(F, FirstFields[i])) + 1 : 0;
+                Columns.Controls.Add(new Label { Text = "Colonne " + (i + 1).ToString() + " : " + FirstFields[i], AutoEllipsis = true, Left = 0, Top = i * 27 + 4, Width = 245 });
                 Columns.Controls.Add(Combo);
             }
         }

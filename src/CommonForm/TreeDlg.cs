@@ -72,12 +72,12 @@ namespace CommonForm
         /// </summary>
         void Fill(int ASelectId)
         {
-            DataTable Rows                                  = DB.Select("SELECT [Id], [Id_Parent], [Title] FROM [" + FTable + "] WHERE [Id_File]=@p0 ORDER BY [Title]", AppLib.AppData.Id_File);
+            DataTable Table                                 = DB.Select("SELECT [Id], [Id_Parent], [Title] FROM [" + FTable + "] WHERE [Id_File]=@p0 ORDER BY [Title]", AppLib.AppData.Id_File);
             Dictionary<int, TreeNode> Nodes                 = new Dictionary<int, TreeNode>();
             TreeNode Node;
             Tree.Nodes.Clear();
-            foreach (DataRow Row in Rows.Rows) Nodes[Convert.ToInt32(Row["Id"])] = new TreeNode(Convert.ToString(Row["Title"])) { Tag = Convert.ToInt32(Row["Id"]) };
-            foreach (DataRow Row in Rows.Rows)
+            foreach (DataRow Row in Table.Rows) Nodes[Convert.ToInt32(Row["Id"])] = new TreeNode(Convert.ToString(Row["Title"])) { Tag = Convert.ToInt32(Row["Id"]) };
+            foreach (DataRow Row in Table.Rows)
             {
                 if (Nodes.TryGetValue(Convert.ToInt32(Row["Id_Parent"]), out Node)) Node.Nodes.Add(Nodes[Convert.ToInt32(Row["Id"])]);
                 else Tree.Nodes.Add(Nodes[Convert.ToInt32(Row["Id"])]);

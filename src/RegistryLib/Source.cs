@@ -36,7 +36,7 @@ namespace RegistryLib
                     return Value == null ? ADefault : Value.ToString();
                 }
             }
-            XmlElement Node = XmlNode(LoadXml(), AKey, AName, false);
+            XmlElement Node = SettingElement(LoadXml(), AKey, AName, false);
             return Node == null ? ADefault : Node.InnerText;
         }
 
@@ -48,7 +48,7 @@ namespace RegistryLib
                 return;
             }
             XmlDocument Doc = LoadXml();
-            XmlNode(Doc, AKey, AName, true).InnerText = AValue;
+            SettingElement(Doc, AKey, AName, true).InnerText = AValue;
             Doc.Save(XmlFileName);
         }
 
@@ -63,7 +63,7 @@ namespace RegistryLib
                 return;
             }
             XmlDocument Doc = LoadXml();
-            XmlElement Node = XmlNode(Doc, AKey, AName, false);
+            XmlElement Node = SettingElement(Doc, AKey, AName, false);
             if (Node == null) return;
             Node.ParentNode.RemoveChild(Node);
             Doc.Save(XmlFileName);
@@ -94,7 +94,7 @@ namespace RegistryLib
             return Doc;
         }
 
-        static XmlElement XmlNode(XmlDocument ADoc, string AKey, string AName, bool ACreate)
+        static XmlElement SettingElement(XmlDocument ADoc, string AKey, string AName, bool ACreate)
         {
             XmlElement Parent = ADoc.DocumentElement;
             foreach (string Name in new[] { AKey == "" ? "Main" : AKey, AName })
