@@ -215,17 +215,17 @@ namespace ChartCtrl
                 float A1 = (Starts[i] % 360 + 360) % 360, A2 = A1 + Starts[i + 1] - Starts[i];
                 foreach (float Lo in new[] { 0f, 360f })    // parties visibles : entre 0° et 180° (modulo 360°)
                 {
-                    float A = Math.Max(A1, Lo), B = Math.Min(A2, Lo + 180);
-                    if (B <= A) continue;
-                    RectangleF S = Rect(i), Bottom = S;
-                    Bottom.Offset(0, Thick);
+                    float From = Math.Max(A1, Lo), To = Math.Min(A2, Lo + 180);
+                    if (To <= From) continue;
+                    RectangleF S = Rect(i), BottomFace = S;
+                    BottomFace.Offset(0, Thick);
                     Color C = Shown[i].Color;
                     using (GraphicsPath Path = new GraphicsPath())
                     using (Brush Br = ShadowStyle == ShadowStyle.GradualShadow ? new LinearGradientBrush(RectangleF.Inflate(S, 1, 0), Darken(C, .85f), Darken(C, .45f), LinearGradientMode.Horizontal)
                                     : (Brush)new SolidBrush(ShadowStyle == ShadowStyle.UniformShadow ? Darken(C, .7f) : C))
                     {
-                        Path.AddArc(S, A, B - A);
-                        Path.AddArc(Bottom, B, A - B);
+                        Path.AddArc(S, From, To - From);
+                        Path.AddArc(BottomFace, To, From - To);
                         Path.CloseFigure();
                         G.FillPath(Br, Path);
                     }

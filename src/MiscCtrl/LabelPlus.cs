@@ -114,9 +114,9 @@ namespace MiscCtrl
 
             using (StringFormat F = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip))
             {
-                int A           = (int)TextAlignment;   // Top* < 16 <= Middle* < 256 <= Bottom*
-                F.Alignment     = (A & 0x111) != 0 ? StringAlignment.Near : (A & 0x222) != 0 ? StringAlignment.Center : StringAlignment.Far;
-                F.LineAlignment = A < 16 ? StringAlignment.Near : A < 256 ? StringAlignment.Center : StringAlignment.Far;
+                int Alignment   = (int)TextAlignment;   // Top* < 16 <= Middle* < 256 <= Bottom*
+                F.Alignment     = (Alignment & 0x111) != 0 ? StringAlignment.Near : (Alignment & 0x222) != 0 ? StringAlignment.Center : StringAlignment.Far;
+                F.LineAlignment = Alignment < 16 ? StringAlignment.Near : Alignment < 256 ? StringAlignment.Center : StringAlignment.Far;
                 F.Trimming      = TextTrimming;
                 if (TextShadowDepth > 0 && Enabled)
                     using (SolidBrush B = new SolidBrush(TextShadowColor))

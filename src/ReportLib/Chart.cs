@@ -53,7 +53,7 @@ namespace ReportLib
         }
 
         /// <summary>
-        /// Prépare AForm (titre du graphique ATChart) et y place un camembert des parts AValues
+        /// Prépare AForm (titre du graphique AChart) et y place un camembert des parts AValues
         /// </summary>
         public static void PieForm(Form AForm, TChart AChart, IEnumerable<PieValue> AValues)
         {

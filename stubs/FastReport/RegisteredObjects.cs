@@ -1,5 +1,5 @@
 // Stand-in for the FastReport report engine (not served by any registry): only the members this
-// program calls, written from its callers.
+// program calls.
 using System;
 using System.Collections.Generic;
 

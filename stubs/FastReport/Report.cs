@@ -1,5 +1,5 @@
 // Stand-in for the FastReport report engine and designer (outside code that no registry serves).
-// Written from its callers: a report is a title, parameters and data tables; Show() opens a preview
+// A report is a title, parameters and data tables; Show() opens a preview
 // of them, Print() prints them through PrintDocument, Design() edits a custom report's title and SQL,
 // Load()/Save() keep it in a plain text file (first line the title, the rest the SQL).
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for the NJFLib CollapsibleSplitter control (outside code that no package registry serves).
-// Written from its callers in fMain only: a Splitter that a plain click folds or unfolds ControlToHide.
+// A Splitter that a plain click folds or unfolds ControlToHide.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
