@@ -76,16 +76,16 @@ namespace AppLib
             DB.Execute("INSERT INTO [MOVEMENT] ([Id_File], [Id_Item], [MoveDate], [Quantity], [Price], [Id_Order], [Comment]) VALUES (@p0, @p1, @p2, -3, 14.9, 0, 'Vente comptoir')", File, ItemIds[0], Now.AddDays(-10));
             // Une commande dans chaque état : en préparation (qui couvre le besoin du rouleau, en alerte sans être à acheter), en cours de livraison (partielle), livrée
             int[] States                                    = { (int)Order.TState.Prepare, (int)Order.TState.Checked, (int)Order.TState.Delivered };
-            int[] Supplier                                  = { 2, 0, 1 };
-            int[] Item                                      = { 6, 2, 3 };
+            int[] SupplierIndex                             = { 2, 0, 1 };
+            int[] ItemIndex                                 = { 6, 2, 3 };
             int[] Delivered                                 = { 0, 1, 20 };
             for (int i = 0; i < 3; i++)
             {
                 int IdOrder                                 = DB.Insert("INSERT INTO [ORDERS] ([Id_File], [Id_Supplier], [OrderDate], [OrderNo], [CustomerNo], [ShippingCost], [Description], [Comment], [State]) VALUES (@p0, @p1, @p2, @p3, @p4, 9.9, '', 'Commande de démonstration', @p5)",
-                                                                File, Suppliers[Supplier[i]], Now.AddDays(-20 + 5 * i), "CDE-" + (1 + i).ToString(), "CL-" + (100 + Supplier[i]).ToString(), States[i]);
+                                                                File, Suppliers[SupplierIndex[i]], Now.AddDays(-20 + 5 * i), "CDE-" + (1 + i).ToString(), "CL-" + (100 + SupplierIndex[i]).ToString(), States[i]);
                 int Quantity                                = new[] { 13, 4, 20 }[i];
-                DB.Execute("INSERT INTO [ORDERSDETAIL] ([Id_Order], [Id_Item], [Quantity], [Delivered], [Price]) VALUES (@p0, @p1, @p2, @p3, @p4)", IdOrder, ItemIds[Item[i]], Quantity, Delivered[i], Items[Item[i], 9]);
-                if (Delivered[i] > 0) DB.Execute("INSERT INTO [MOVEMENT] ([Id_File], [Id_Item], [MoveDate], [Quantity], [Price], [Id_Order], [Comment]) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, 'Livraison')", File, ItemIds[Item[i]], Now.AddDays(-3), Delivered[i], Items[Item[i], 9], IdOrder);
+                DB.Execute("INSERT INTO [ORDERSDETAIL] ([Id_Order], [Id_Item], [Quantity], [Delivered], [Price]) VALUES (@p0, @p1, @p2, @p3, @p4)", IdOrder, ItemIds[ItemIndex[i]], Quantity, Delivered[i], Items[ItemIndex[i], 9]);
+                if (Delivered[i] > 0) DB.Execute("INSERT INTO [MOVEMENT] ([Id_File], [Id_Item], [MoveDate], [Quantity], [Price], [Id_Order], [Comment]) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, 'Livraison')", File, ItemIds[ItemIndex[i]], Now.AddDays(-3), Delivered[i], Items[ItemIndex[i], 9], IdOrder);
             }
             // Stock initial : le stock actuel, moins ce qui a été livré, plus ce qui a été vendu
             DB.Execute("INSERT INTO [MOVEMENT] ([Id_File], [Id_Item], [MoveDate], [Quantity], [Price], [Id_Order], [Comment]) SELECT [ITEM].[Id_File], [ITEM].[Id], @p0, [ITEM].[Stock] - COALESCE(SUM([MOVEMENT].[Quantity]), 0), [ITEM].[PurchasePrice], 0, 'Stock initial' FROM [ITEM] LEFT JOIN [MOVEMENT] ON [MOVEMENT].[Id_Item] = [ITEM].[Id] WHERE [ITEM].[Id_File]=@p1 GROUP BY [ITEM].[Id]", Now.AddDays(-60), File);
